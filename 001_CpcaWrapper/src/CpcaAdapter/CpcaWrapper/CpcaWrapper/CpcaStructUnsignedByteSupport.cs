@@ -1,0 +1,69 @@
+//-- CpcaStructUnsignedByteSupport
+//-- THIS IS AUTO GENERATED SOURCE.
+namespace CpcaWrapper
+{
+    using System;
+    using System.Collections.Generic;
+    using Selnevel.PelneNex.Protocol.Cpca;
+    using Selnevel.PelneNex.Protocol.Cpca.Data;
+
+    //-- 項目・有効状態構造体(unsignedByte)
+    //
+    //-- 項目・有効状態構造体(unsignedByte)で使用するクラス
+    //
+    public class CpcaStructUnsignedByteSupport : CpcaStructObjectSupport
+    {
+        //
+        // Const Fields
+        //
+        public const string OBJECT_ID = "Id";
+        public const string SUPPORT = "Support";
+
+        private readonly CpcaObject[] m_objects = new CpcaObject[]
+        {
+            new CpcaUnsignedByte(),
+            new CpcaUnsignedByte(READY),
+        };
+
+        //
+        // Properties
+        //
+        public Byte Id
+        {
+            get { return ((CpcaUnsignedByte)this[OBJECT_ID]).Value; }
+            set { ((CpcaUnsignedByte)this[OBJECT_ID]).Value = value; }
+        }
+
+        //
+        // Protected Fields
+        //
+        protected override CpcaUnsignedByte CpcaSupport
+        {
+            get { return ((CpcaUnsignedByte)this[SUPPORT]); }
+        }
+
+        //
+        // Protected Method
+        //
+        //-- get the list of member name
+        protected override IList<String> Names
+        {
+            get { return m_names; }
+        }
+
+        //-- get the list of member object
+        protected override IList<CpcaObject> Objects
+        {
+            get { return m_objects; }
+        }
+
+        //
+        // Private Fields
+        //
+        static private readonly string[] m_names = new string[]
+            {
+                OBJECT_ID,
+                SUPPORT,
+            };
+    }
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace MediaConcierge {
+    public partial class CreateNewMediaForm : Form {
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using Selnevel.PelneNex.Protocol.Cpca.Data;
+
+namespace Selnevel.PelneNex.Protocol.Cpca.Packet.BTO
+{
+    /// <summary>
+    /// UnsignedShortを扱うCpcaStructSupport
+    /// </summary>
+    public class CpcaStructUnsignedShortSupport : CpcaStructObjectSupport
+    {
+        #region Name
+
+        public const string OBJECT_ID = "Id";
+        public const string SUPPORT = "Support";
+
+        #endregion
+
+        #region Object
+
+        readonly CpcaObject[] m_objects = 
+        { 
+            new CpcaUnsignedShort(), new CpcaUnsignedByte(READY)
+        };
+        #endregion
+        #region Public Property
+
+        /// <summary>
+        /// 対応したいやつのオペID
+        /// </summary>
+        public ushort Id
+        {
+            get { return ((CpcaUnsignedShort)this[OBJECT_ID]).Value; }
+            set { ((CpcaUnsignedShort)this[OBJECT_ID]).Value = value; }
+        }
+
+        protected override CpcaUnsignedByte CpcaSupport
+        {
+            get { return (CpcaUnsignedByte)this[SUPPORT]; }
+        }
+        #endregion
+        #region Override
+
+        protected override IList<string> Names
+        {
+            get { return m_names; }
+        }
+
+        protected override IList<CpcaObject> Objects
+        {
+            get { return m_objects; }
+        }
+        #endregion
+        #region Init
+
+        static readonly string[] m_names =
+        {
+            OBJECT_ID, SUPPORT
+        };
+
+        #endregion
+    }
+}
