@@ -189,7 +189,7 @@ namespace Selnevel.PelneNex.Protocol.Cpca.EventListener
           {
               tempSocket.Connect(i_target, 47545);
           }
-          catch (Exception)
+          catch (System.Exception)
           {
               return IPAddress.None;
           }
@@ -246,7 +246,7 @@ namespace Selnevel.PelneNex.Protocol.Cpca.EventListener
       {
         System.Threading.Thread.ResetAbort();
       }
-      catch (Exception)
+      catch (System.Exception)
       {
       }
     }
@@ -279,7 +279,7 @@ namespace Selnevel.PelneNex.Protocol.Cpca.EventListener
               {
                 throw;
               }
-              catch (Exception)
+              catch (System.Exception)
               {
                 //Ignore exception coming from user observer implementation
               }

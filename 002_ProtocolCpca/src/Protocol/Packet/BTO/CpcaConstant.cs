@@ -1,4 +1,4 @@
-namespace Selnevel.PelneNex.Protocol.Cpca.Packet.BTO
+namespace Selnevel.PelneNex.Protocol.Cpca
 {
     /// <summary>
     /// Cpcaで使われた定義
