@@ -81,6 +81,13 @@ namespace Selnevel.PelneNex.Protocol.Cpca.Attribute {
         }
 
         /// <summary>
+        /// 情報の保有リストの情報を新しいディクショナリに変換します。
+        /// </summary>
+        public IDictionary<UInt16, CpcaAttribute> ToDictionary(IDictionary<UInt16, Type> i_map) {
+            return this.ToDictionary(i_map, null);
+        }
+
+        /// <summary>
         /// 符号化されたバイナリ列のバイナリ数を返します。
         /// </summary>
         public override Int32 ByteLength {
