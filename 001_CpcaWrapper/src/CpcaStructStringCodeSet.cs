@@ -48,6 +48,11 @@ namespace CpcaWrapper
             {
                 return ((CpcaUnsignedShort)this[CODE]).Value;
             }
+            set
+            {
+                ((CpcaUnsignedShort)this[CODE]).Value = value;
+                Encoder = CodeSet.CodeSetToEncoding(value);
+            }
         }
 
         /// <summary>プロパティ名のリスト</summary>

@@ -27,9 +27,6 @@ namespace MediaConcierge
 {
     public partial class Form1 : Form
     {
-        public static List<string[]> CheckIfNotAssignedList = new List<string[]>();
-        public static List<string[]> CheckIfLockedList = new List<string[]>();
-        private static ButtonTextCustomizableMessageBox msg1 = null;
 
         public class SocketStateObject
         {
@@ -41,9 +38,9 @@ namespace MediaConcierge
         /// <summary>
         /// LinkDown検知ポーリングに使用しているタスク。
         /// </summary>
-        private async Task<bool> CheckLinkDownPolling()
+        private async Task<bool> CheckLinkDownPolling(System.Threading.CancellationToken token = default(System.Threading.CancellationToken))
         {
-            while (true)
+            while (!token.IsCancellationRequested)
             {
                 foreach (NetworkInterface card in NetworkInterface.GetAllNetworkInterfaces())
                 {
@@ -56,7 +53,7 @@ namespace MediaConcierge
                             {
 
                                 if (ucAddr.Address.Equals(catheServerIpAddr) &&
-                                    (card.OperationalStatus == OperationalStatus.Down))
+                                    (card.OperationalStatus == OperationalStatus.Down) && this.IsHandleCreated)
                                 {
                                     
                                     this.Invoke(new LinkDownProcess(ShowLinkDownScreen));
@@ -69,6 +66,7 @@ namespace MediaConcierge
 
                 await Task.Delay(500);
             }
+            return false;
         }
 
         /// <summary>
@@ -144,7 +142,7 @@ public class NotificationProfile
 			var getResponseListElement = (CpcaGetListElement)new CpcaGetListElement()
 			{
 				AttributeId = (ushort)CpcaId.CPCA_AI_SUPERVISOR_ATTRIBUTES_SUPPORTED,
-				AttributeMap = (IDictionary<int, string>)CpcaIdTypeMap.AttributeMap,
+				AttributeMap = CpcaIdTypeMap.AttributeMap,
 				ObjectHandle = 101,
 				SeparationSize = 65535,
 			}.GetUdpResponse(CpcaIdTypeMap.OperationMap, c);
@@ -180,7 +178,7 @@ public class NotificationProfile
 				OptionalParameterType = 0,
 				StartIndex = 0,
 
-				AttributeMap = (IDictionary<int, string>)CpcaIdTypeMap.AttributeMap,
+				AttributeMap = CpcaIdTypeMap.AttributeMap,
 				ObjectHandle = 601,
 				SeparationSize = 65535,
 			}.GetUdpResponse(CpcaIdTypeMap.OperationMap, c);

@@ -6,40 +6,12 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.IO;
+using InputTrayListViewModelIF = MediaConcierge;
 
 namespace MediaConcierge
 {
     public partial class Form1 : Form
     {
-        public SettingForm settingForm = null;
-        private ListBox messageListBox;
-        private DeckButton inputTrayButton141;
-        private DeckButton inputTrayButton142;
-        private DeckButton inputTrayButton161;
-        private DeckButton inputTrayButton162;
-        private DeckButton inputTrayButton163;
-        private DeckButton inputTrayButton164;
-        private DeckButton inputTrayButton165;
-        private DeckButton inputTrayButton166;
-        private DeckButton inputTrayButton194;
-        private DeckButton inputTrayButton196;
-        private DeckButton inputTrayButton197;
-        private DeckButton inputTrayButton7;
-        private DeckButton inputTrayButton101;
-        private DeckButton inputTrayButton102;
-        private DeckButton inputTrayButton103;
-        private DeckButton inputTrayButton212;
-        private Button openedButton141;
-        private Button openedButton142;
-        private Button openedButton161;
-        private Button openedButton162;
-        private Button openedButton163;
-        private Button openedButton164;
-        private Button openedButton165;
-        private Button openedButton166;
-        private Button openedButtonShitajiki161;
-        private Button mediaListButton;
-        string[] searchHistoryData;
 
         public static List<string[]> CheckIfNotAssignedList = new List<string[]>();
         public static List<string[]> CheckIfLockedList = new List<string[]>();

@@ -666,16 +666,16 @@ namespace MediaConcierge
                     switch (envelopComboBox.SelectedIndex)
                     {
                         case 0:
-                            createMedia.EnvelopeFlap = (ushort)MEDIA_ENVELOP_VALUE_TYPE.MEDIA_ENVELOP_NONE;
+                            createMedia.EnvelopeFlap = (short)MEDIA_ENVELOP_VALUE_TYPE.MEDIA_ENVELOP_NONE;
                             break;
                         case 1:
-                            createMedia.EnvelopeFlap = (ushort)MEDIA_ENVELOP_VALUE_TYPE.MEDIA_ENVELOP_LONG_EDGE_01;
+                            createMedia.EnvelopeFlap = (short)MEDIA_ENVELOP_VALUE_TYPE.MEDIA_ENVELOP_LONG_EDGE_01;
                             break;
                         case 2:
-                            createMedia.EnvelopeFlap = (ushort)MEDIA_ENVELOP_VALUE_TYPE.MEDIA_ENVELOP_LONG_EDGE_02;
+                            createMedia.EnvelopeFlap = (short)MEDIA_ENVELOP_VALUE_TYPE.MEDIA_ENVELOP_LONG_EDGE_02;
                             break;
                         case 3:
-                            createMedia.EnvelopeFlap = (ushort)MEDIA_ENVELOP_VALUE_TYPE.MEDIA_ENVELOP_LONG_EDGE_03;
+                            createMedia.EnvelopeFlap = (short)MEDIA_ENVELOP_VALUE_TYPE.MEDIA_ENVELOP_LONG_EDGE_03;
                             break;
                         default:
                             Console.WriteLine("invalid index for flap position");

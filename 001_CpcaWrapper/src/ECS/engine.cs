@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Timers;
 using System.Windows.Forms;
-using Protocol.Cpca;
 
 namespace MediaConcierge {
     /// <summary>

@@ -5,54 +5,6 @@ namespace MediaConcierge {
 	public partial class
 	CreateNewMediaForm : Form {
 
-		short				MediaWidthMm;
-		short				MediaLengthMm;
-
-		short				MediaWidthInch;
-		short				MediaLengthInch;
-
-		Media				createMedia;
-
-		int					dataGridView1SelectedRowIndex;
-		int					dataGridView1SelectedColumnIndex;
-
-		private System.Windows.Forms.TextBox	widthTextBox;
-		private System.Windows.Forms.Label		paperHeightUnitLabel;
-		private System.Windows.Forms.TextBox	lengthTextBox;
-		private System.Windows.Forms.Label		paperWidthUnitLabel;
-		private System.Windows.Forms.Button		editButton;
-		private System.Windows.Forms.GroupBox	groupBox1;
-		private System.Windows.Forms.Label		valueLabel8;
-		private System.Windows.Forms.Label		itemLabel8;
-		private System.Windows.Forms.Label		valueLabel7;
-		private System.Windows.Forms.Label		itemLabel7;
-		private System.Windows.Forms.Label		valueLabel6;
-		private System.Windows.Forms.Label		valueLabel5;
-		private System.Windows.Forms.Label		valueLabel4;
-		private System.Windows.Forms.Label		valueLabel3;
-		private System.Windows.Forms.Label		valueLabel2;
-		private System.Windows.Forms.Label		itemLabel6;
-		private System.Windows.Forms.Label		itemLabel5;
-		private System.Windows.Forms.Label		itemLabel4;
-		private System.Windows.Forms.Label		itemLabel3;
-		private System.Windows.Forms.Label		itemLabel2;
-		private System.Windows.Forms.Label		valueLabel1;
-		private System.Windows.Forms.Label		itemLabel1;
-		private System.Windows.Forms.Label		paperWidthUnitRangeLabel;
-		private System.Windows.Forms.Label		paperHeightUnitRangeLabel;
-		private System.Windows.Forms.Label		lineLabel;
-
-		short				MaxWidthMm;
-		short				MaxLengthMm;
-
-		short				MaxWidthInch;
-		short				MaxLengthInch;
-		
-		short				MinWidthMm;
-		short				MinLengthMm;
-
-		short				MinWidthInch;
-		short				MinLengthInch;
 
 		private void
 		SetMmInchSetting(int radioButtonID) {

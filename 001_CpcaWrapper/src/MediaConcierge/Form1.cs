@@ -7,8 +7,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Media;
 using Microsoft.Win32;
-using Protocol.Cpca;
-using Protocol.Media;
 
 namespace MediaConcierge
 {
@@ -75,85 +73,13 @@ namespace MediaConcierge
         private DataTable t_history = new DataTable("用紙履歴リスト");
         private string[] searchHistoryData = new string[10];
 
-        private System.ComponentModel.IContainer components;
-        private ListBox messageListBox;
 
-        private DeckButton inputTrayButton141;
-        private DeckButton inputTrayButton142;
-        private DeckButton inputTrayButton161;
-        private DeckButton inputTrayButton162;
-        private DeckButton inputTrayButton163;
-        private DeckButton inputTrayButton164;
-        private DeckButton inputTrayButton165;
-        private DeckButton inputTrayButton166;
-        private DeckButton inputTrayButton194;
-        private DeckButton inputTrayButton196;
-        private DeckButton inputTrayButton197;
-        private DeckButton inputTrayButton7;
-        private DeckButton inputTrayButton101;
-        private DeckButton inputTrayButton102;
-        private DeckButton inputTrayButton103;
-        private DeckButton inputTrayButton212;
 
         private Point dragStartPosition = Point.Empty;
         private bool isDraggable;
         private const int thrAvailableDragMouseMoved = 30;
 
-        private PictureBox pictureBox1;
 
-        private Button assignedButton141;
-        private Button assignedButton142;
-        private Button assignedButton161;
-        private Button assignedButton162;
-        private Button assignedButton163;
-        private Button assignedButton164;
-        private Button assignedButton165;
-        private Button assignedButton166;
-        private Button assignedButton194;
-        private Button assignedButton196;
-        private Button assignedButton197;
-        private Button assignedButton101;
-        private Button assignedButton102;
-        private Button assignedButton103;
-        private Button assignedButton212;
-
-        private Button lockedButton141;
-        private Button lockedButton142;
-        private Button lockedButton161;
-        private Button lockedButton162;
-        private Button lockedButton163;
-        private Button lockedButton164;
-        private Button lockedButton165;
-        private Button lockedButton166;
-        private Button lockedButton194;
-        private Button lockedButton196;
-        private Button lockedButton197;
-        private Button lockedButton101;
-        private Button lockedButton102;
-        private Button lockedButton103;
-        private Button lockedButton212;
-
-        private Button openedButton141;
-        private Button openedButton142;
-        private Button openedButton161;
-        private Button openedButton162;
-        private Button openedButton163;
-        private Button openedButton164;
-        private Button openedButton165;
-        private Button openedButton166;
-
-        private Button openedButtonShitajiki141;
-        private Button openedButtonShitajiki142;
-        private Button openedButtonShitajiki161;
-        private Button openedButtonShitajiki162;
-        private Button openedButtonShitajiki163;
-        private Button openedButtonShitajiki164;
-        private Button openedButtonShitajiki165;
-        private Button openedButtonShitajiki166;
-
-        private Button assignedButton7;
-        private Button nakajikiButton;
-        private Button lockedButton7;
 
         private MainViewModel.UpdateViewInfoEventHandler updateViewEventHandler;
         private InputTrayListViewModel.UpdateInputTrayInfoEventHandler updateInputTrayEventHandler;
@@ -161,12 +87,6 @@ namespace MediaConcierge
         private MainViewModel.ChangeMessageBoxEventHandler changeMessageBoxEventHandler;
         private MainViewModel.MultiAccessNotifyEventHandler multiAccessNotifyEventHandler;
 
-        private Button mediaListButton;
-        private Panel panel1;
-        private Panel tabPage1;
-        private Button button11;
-        private Panel panel2;
-        private ContextMenuStrip autoAdjContextMenu;
 
         private MainViewModel.SensorErrorNotifyEventHandler sensorErrorNotifyEventHandler;
 

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Threading;
 using System.Diagnostics;
 
-using Pelnerel.Diagnostic;
 using MediaConcierge.Properties;
 
 namespace MediaConcierge

@@ -1280,7 +1280,7 @@ namespace MediaConcierge
             ushort inputTrayIDofPG = 0;
 
             /* for iPC10K */
-          if (deviceName.Equals(FuncName.DEVICE_NAME_IPC10K) || deviceName.Equals(FuncName.DEVICE_NAME_IPC10010))
+          if (deviceName.Equals(EngineInfo.DEVICE_NAME_A394) || deviceName.Equals(EngineInfo.DEVICE_NAME_A394Q))
           {
                 switch (inputTrayIDofCPCA)
                 {
@@ -1329,7 +1329,7 @@ namespace MediaConcierge
             }
 
             /* for iPC800 */ 
-            else if (deviceName.Equals(FuncName.DEVICE_NAME_IPC800) || deviceName.Equals(FuncName.DEVICE_NAME_IPC910))
+            else if (deviceName.Equals(EngineInfo.DEVICE_NAME_A388) || deviceName.Equals(EngineInfo.DEVICE_NAME_A388X))
             {
                 switch (inputTrayIDofCPCA)
                 {
@@ -1378,7 +1378,7 @@ namespace MediaConcierge
             }
 
             /* for iPV10K */
-            else if (deviceName.Equals(FuncName.DEVICE_NAME_IPV10K))
+            else if (deviceName.Equals(EngineInfo.DEVICE_NAME_A365))
             {
                 switch (inputTrayIDofCPCA)
                 {
@@ -1446,7 +1446,7 @@ namespace MediaConcierge
             }
 
             /* for iPC270 */
-            else if (deviceName.Equals(FuncName.DEVICE_NAME_IPC270))
+            else if (deviceName.Equals(EngineInfo.DEVICE_NAME_E339YK))
             {
                 switch (inputTrayIDofCPCA)
                 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using System.Reflection;
-using Protocol;
 
 namespace MediaConcierge
 {

@@ -1,7 +1,5 @@
 namespace MediaConcierge
 {
-    using MediaConcierge.Resources.strings;
-    using Utility;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -11,8 +9,6 @@ namespace MediaConcierge
     using System.Linq;
     using System.Windows.Forms;
 
-    using CommonFunctions = Utility.CommonFunctions;
-    using Environment = Utility.Environment;
 
     public class MediaDBForm : Form
     {

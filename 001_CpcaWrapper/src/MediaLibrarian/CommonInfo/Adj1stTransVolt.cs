@@ -1,5 +1,4 @@
 using System;
-using Protocol.Cpca;
 using MediaConcierge;
 
 namespace MediaConcierge {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MediaConcierge;
-using Protocol.Cpca;
 
 namespace MediaConcierge
 {

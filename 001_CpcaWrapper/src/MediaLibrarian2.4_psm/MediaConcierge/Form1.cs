@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Protocol.Cpca;
 
 
 namespace MediaConcierge

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Protocol.Cpca;
-using cca.JobManager.IPDS.SF.Structs;
 
 namespace MediaConcierge
 {

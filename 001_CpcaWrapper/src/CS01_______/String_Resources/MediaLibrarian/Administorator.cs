@@ -37,6 +37,11 @@ namespace MediaConcierge
         public static bool IsAdminRegMode { get; set; }
 
         /// <summary>
+        /// 認証モード(Setting.AuthMode の値)
+        /// </summary>
+        public static class AUTH_MODE { public const int REQ_LOGIN = Setting.AUTHMODE_REQ_LOGIN, ADMIN = Setting.AUTHMODE_ADMIN, GUEST = Setting.AUTHMODE_GUEST; }
+
+        /// <summary>
         /// プライベートコンストラクタ(アクセス禁止)
         /// </summary>
         private Administorator()

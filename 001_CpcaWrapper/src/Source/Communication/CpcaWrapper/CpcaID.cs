@@ -2,7 +2,7 @@ using System;
 
 namespace CpcaWrapper
 {
-    public class CpcaID
+    public partial class CpcaID
     {
         public CpcaID()
         {
@@ -336,6 +336,7 @@ namespace CpcaWrapper
             HAGAKI = 14,
             HAGAKI_X2 = 15,
             USER_PAPER = 19,
+            INDEPENDENT = USER_PAPER,           // non-standard size (width/height given)
             ENVELOPE_UNKNOWN = 20,
             C5_ENVELOPE = 21,
             COM10_ENVELOPE = 22,
@@ -624,6 +625,7 @@ namespace CpcaWrapper
             PRINT_JOB_SERVICE_JDF_PRINT = 519,
             PRINT_JOB_SERVICE_PDL_PRINT_2 = 520,
             PRINTER_FIRST = 601,
+            System = PRINTER_FIRST,             // the engine's control object (methods, input-tray attributes)
             SCANNER_FIRST = 602,
             FAX_FIRST = 603,
             FAX_2 = 610,

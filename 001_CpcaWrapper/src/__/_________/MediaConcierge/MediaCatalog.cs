@@ -560,6 +560,16 @@ namespace MediaConcierge
         /// </summary>
         public void updateType2MediaCatalogByMediaLib()
         {
+            // 更新イベントと用紙登録から同時に呼ばれるため排他する
+            lock (updateLock)
+            {
+                updateType2MediaCatalogByMediaLibCore();
+            }
+        }
+        private static readonly object updateLock = new object();
+
+        private void updateType2MediaCatalogByMediaLibCore()
+        {
             // 新たに取得する状況が発生した場合
             // 最後にまとめて消す
             List<Media> currMedialib = new List<Media>(mediaList);

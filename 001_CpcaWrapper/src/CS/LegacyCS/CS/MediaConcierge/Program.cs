@@ -679,7 +679,7 @@ namespace MediaConcierge
         private static void LoadTuifDll()
         {
             Console.WriteLine("Load TUIF DLL");
-            string path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Selnevel\\MediaLibrarian\\" + Convert.ToString(Application.ProductVersion) + "\\yzTotClientApi.dll";
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Selnevel", "MediaLibrarian", Convert.ToString(Application.ProductVersion), "yzTotClientApi.dll");
             if (File.Exists(path) == false || NativeMethods.LoadLibrary(path) == IntPtr.Zero)
             {
                 SystemLog.getInstance().writeSystemlog(SystemLog.LOG_LEVEL.CRITICAL, "TUIF DLL is not found.");

@@ -6,13 +6,8 @@ using System.Resources;
  using System.Linq ;
 using System.Reflection;
 using System.Windows.Forms;
-using MediaConcierge.Controls.Common;
-using MediaConcierge.DTO;
-using MediaConcierge.Models;
 using System.Xml.Linq;
 using System.Data.SqlClient;
-using MediaConcierge.Controls.Setting;
-using MediaConcierge.Controls.MediaUtility;
 
 namespace MediaConcierge
 {

@@ -695,7 +695,7 @@ namespace MediaConcierge
             InputTray inputTray = inputTrayObjList.getInstanceInputTrayList().getInputTray(assignInputTrayID);
 
             MediaListViewModel MediaCatalogViewModelObj = new MediaListViewModel();
-            Device.MediaCatalog MediaCatalogObj = MediaCatalogViewModelObj.getInstanceMediaCatalogType2();
+            MediaCatalog MediaCatalogObj = MediaCatalogViewModelObj.getInstanceMediaCatalogType2();
 
             bool result;
             if (dragdroptype == "tray")
