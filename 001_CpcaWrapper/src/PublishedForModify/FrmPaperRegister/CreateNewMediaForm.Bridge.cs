@@ -24,12 +24,6 @@ namespace MediaConcierge
             public const int FROMNEWPREPRINT = 7;             //新規作成（プレプリント）：この版では呼び出し元なし
         }
 
-        //お気に入り情報なし
-        private enum FavoriteGroupName : uint
-        {
-            none = 0
-        }
-
         //封筒フラップ位置（envelopComboBoxの並び順）
         private enum MEDIA_ENVELOP_VALUE_TYPE : short
         {
