@@ -316,9 +316,9 @@ public class Setting
 
 	public void deleteSettingFiles(int deleteOption)
 	{
-		if (System.IO.File.Exists("MediaInInputTrayInfo.csv"))
+		if (System.IO.File.Exists("MediaInInputtrayInfo.csv"))
 		{
-			System.IO.File.Delete("MediaInInputTrayInfo.csv");
+			System.IO.File.Delete("MediaInInputtrayInfo.csv");
 		}
 
 		if (System.IO.File.Exists("InputtrayLockedInfo.csv"))
@@ -783,10 +783,10 @@ public class Setting
 		CommonFunctions fileFolderPointer = new CommonFunctions();
 		string serialNumber = fileFolderPointer.getDeviceSerialNumber();
 
-		if (System.IO.Directory.Exists(serialNumber) && System.IO.File.Exists(serialNumber + "\\FavoriteGroup.csv"))
+		if (System.IO.Directory.Exists(serialNumber) && System.IO.File.Exists(System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv")))
 		{
 			int readStringListAddedCount = 0;
-			System.IO.StreamReader sr = new System.IO.StreamReader(serialNumber + "\\FavoriteGroup.csv", System.Text.Encoding.GetEncoding("utf-8"));
+			System.IO.StreamReader sr = new System.IO.StreamReader(System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"), System.Text.Encoding.GetEncoding("utf-8"));
 			while (sr.Peek() >= 0)
 			{
 				string tmpStr = sr.ReadLine();
@@ -874,9 +874,9 @@ public class Setting
 			if (!MlisView.IsFavoriteUsed())
 			{
 				CommonFunctions fileFolderPointer = new CommonFunctions();
-				if (System.IO.File.Exists(fileFolderPointer.getDeviceSerialNumber() + "\\FavoriteGroup.csv"))
+				if (System.IO.File.Exists(System.IO.Path.Combine(fileFolderPointer.getDeviceSerialNumber(), "FavoriteGroup.csv")))
 				{
-					System.IO.File.Delete(fileFolderPointer.getDeviceSerialNumber() + "\\FavoriteGroup.csv");
+					System.IO.File.Delete(System.IO.Path.Combine(fileFolderPointer.getDeviceSerialNumber(), "FavoriteGroup.csv"));
 				}
 			}
 		}

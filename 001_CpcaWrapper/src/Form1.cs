@@ -498,7 +498,7 @@ namespace MediaConcierge
         /// </remarks>
         public void updateNotAssignedButtonTag()
         {
-            if (File.Exists(@"MediaInInputTrayInfo.csv"))
+            if (File.Exists(@"MediaInInputtrayInfo.csv"))
             {
                 StreamReader streamReader = new StreamReader("MediaInInputtrayInfo.csv", Encoding.GetEncoding("utf-8"));
                 while (streamReader.Peek() >= 0)
@@ -687,6 +687,12 @@ namespace MediaConcierge
                 {
                     settingForm.ShowDialog(this);
                     settingForm.Dispose();
+                }
+                if (settingForm.closeState == 1)
+                {
+                    //設定変更によるアプリケーション再起動(Mono の Application.Restart は FormClosed を発生させないので、先に閉じる)
+                    this.Close();
+                    System.Windows.Forms.Application.Restart();
                 }
             }
             else

@@ -440,6 +440,42 @@ namespace EngineStandIn
             SendApex(APEX_MEDIALIB_UPDATE);
         }
 
+        /// <summary>
+        /// 自動調整の結果をトレイの用紙の EngineParameters2 (調整値のスロット) に保存し、197 + APEX 849 を送ります。
+        /// スロットはプログラムと同じ MediaParamConst.PARAM_TABLE で決まります。
+        /// </summary>
+        public void StoreAdjustment(Tray i_tray, IDictionary<MediaConcierge.MediaParamConst.ADJ_PARAM, short> i_deltas)
+        {
+            Medium medium = null == i_tray.Assigned ? null : m_state.FindMedium(i_tray.Assigned.LocalId, i_tray.Assigned.OriginalId);
+            if (null == medium)
+            {
+                Log("tray {0}: no medium to store the adjustment", i_tray.Alias);
+                return;
+            }
+            short engine = MediaConcierge.MediaParamConst.DeviceListTable[m_state.DeviceName];
+            for (int slot = 0; slot < MediaConcierge.MediaParamConst.PARAM_TABLE.GetLength(0); slot++)
+            {
+                short delta;
+                if (!i_deltas.TryGetValue(MediaConcierge.MediaParamConst.PARAM_TABLE[slot, engine], out delta))
+                {
+                    continue;
+                }
+                while (medium.Parameters2.Count <= slot)
+                {
+                    medium.Parameters2.Add(0);
+                }
+                medium.Parameters2[slot] = Math.Min(MediaConcierge.MediaParamConst.MAX_VALUES[slot, engine],
+                    Math.Max(MediaConcierge.MediaParamConst.MIN_VALUES[slot, engine], (short)(medium.Parameters2[slot] + delta)));
+                Log("medium {0}/{1}: EngineParameters2[{2}] ({3}) = {4}", medium.LocalId, medium.OriginalId, slot,
+                    MediaConcierge.MediaParamConst.PARAM_TABLE[slot, engine], medium.Parameters2[slot]);
+            }
+            foreach (var t in m_state.Trays.Where(t => null != t.Assigned && t.Assigned.LocalId == medium.LocalId && t.Assigned.OriginalId == medium.OriginalId))
+            {
+                t.Assigned = medium.Clone();
+            }
+            SendLibraryChanged();
+        }
+
         #endregion
 
         #region Events

@@ -67,7 +67,7 @@ namespace EngineStandIn
             }
 
             var engine = new Engine(state);
-            var tuif = new TuifServer(bind);
+            var tuif = new TuifServer(bind, engine);
             new CpcaServer(engine, bind, CpcaPacket.Port).Start();
             tuif.Start();
             int miraPort;

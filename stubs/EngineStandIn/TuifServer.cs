@@ -34,6 +34,14 @@ namespace EngineStandIn
             m_address = i_address;
         }
 
+        public TuifServer(IPAddress i_address, Engine i_engine) : this(i_address)
+        {
+            Engine = i_engine;
+        }
+
+        /// <summary>自動調整の結果を保存する用紙ライブラリの持ち主 (null なら保存しない)。</summary>
+        public Engine Engine { get; set; }
+
         /// <summary>ジョブ応答の ComResult (0 = OK, 1 = チャート印刷エラー)。</summary>
         public ushort JobResult { get; set; }
 
@@ -113,7 +121,9 @@ namespace EngineStandIn
                     CpcaServer.Background(() =>
                     {
                         PushStatus(STATUS_JOB_TRIGGER, 1);
-                        Thread.Sleep(JobMilliseconds);
+                        Thread.Sleep(JobMilliseconds / 2);
+                        StoreAutoAdjustment(command, i_body);
+                        Thread.Sleep(JobMilliseconds / 2);
                         PushStatus(STATUS_JOB_TRIGGER, 0);
                     }, "tuif-job");
                 }
@@ -121,6 +131,55 @@ namespace EngineStandIn
             }
             // 停止指示、サイズ登録など: YP_REPLY{ComResult 0}
             return NO_REPLY == queue ? null : Message(i_head, 0, 0);
+        }
+
+        /// <summary>
+        /// 自動調整ジョブ(2次転写電圧 0x0084、画像位置 0xF06C/0xF040)では、センシングユニットがチャートを読んだ結果を
+        /// ジョブの段(本体 YE_POSITION_TOP + {ReviseMode, CastId, SideFlg, Copies} の CastId)の用紙に保存します。
+        /// 段はプログラムと同じ CommonFunctions.GetTuifDeckID の表で引きます。この代役のセンサは、印刷した面ごとに
+        /// 1段階ずれた値を読み取ります。
+        /// </summary>
+        private void StoreAutoAdjustment(ushort i_command, byte[] i_body)
+        {
+            bool transfer = (ushort)TUIFWrapper.YZ_MMITX_USER.YZ_TXUSER_2TURNELEC_SENSING_DFE == i_command;
+            bool registration = (ushort)TUIFWrapper.YZ_MMITX_USER.YZ_TXUSER_AUTOREGI1PRINT_DFE == i_command
+                             || (ushort)TUIFWrapper.YZ_MMITX_USER.YZ_TXUSER_AUTOREGI1PRINT == i_command;
+            if (null == Engine || (!transfer && !registration) || i_body.Length < 12)
+            {
+                return;
+            }
+            var deck = (TUIFWrapper.YZ_CAST_ENUM)BitConverter.ToUInt16(i_body, 6);
+            bool duplex = (ushort)TUIFWrapper.YP_SIDEFLG.YP_SIDEFLG_DOUBLE == BitConverter.ToUInt16(i_body, 8);
+            var deltas = new Dictionary<MediaConcierge.MediaParamConst.ADJ_PARAM, short>();
+            if (transfer)
+            {
+                deltas[MediaConcierge.MediaParamConst.ADJ_PARAM.SIDE1_TRANSFER] = 1;
+                if (duplex)
+                {
+                    deltas[MediaConcierge.MediaParamConst.ADJ_PARAM.SIDE2_TRANSFER] = 1;
+                }
+            }
+            else
+            {
+                deltas[MediaConcierge.MediaParamConst.ADJ_PARAM.SIDE1_TOP_REGIST] = 1;
+                deltas[MediaConcierge.MediaParamConst.ADJ_PARAM.SIDE1_SIDE_REGIST] = 1;
+                if (duplex)
+                {
+                    deltas[MediaConcierge.MediaParamConst.ADJ_PARAM.SIDE2_TOP_REGIST] = 1;
+                    deltas[MediaConcierge.MediaParamConst.ADJ_PARAM.SIDE2_SIDE_REGIST] = 1;
+                }
+            }
+            var cf = new MediaConcierge.CommonFunctions();
+            lock (Engine.State.Lock)
+            {
+                Tray tray = Engine.State.Trays.Find(t => cf.GetTuifDeckID(t.Alias) == deck);
+                if (null == tray)
+                {
+                    Engine.Log("TUIF deck {0}: no tray", deck);
+                    return;
+                }
+                Engine.StoreAdjustment(tray, deltas);
+            }
         }
 
         private void AddStatusClient(TcpClient i_client)

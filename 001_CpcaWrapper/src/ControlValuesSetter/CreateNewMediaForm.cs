@@ -556,7 +556,7 @@ namespace MediaConcierge
             foreach(Favorite fv in favoriteList.getFavoriteList())
             {
                 // リソースからアイコンの一覧を取得する
-                dataGridView2["お気に入りアイコン", cnt].Value = favoriteList.favoriteIconResource(fv.IconID);
+                dataGridView2["お気に入りアイコン", cnt].Value = favoriteList.favoriteIconResource(fv.IconID).ToBitmap();
                 cnt++;
             }
             

@@ -493,9 +493,9 @@ namespace MediaConcierge
             dataGridView.Columns[commonFunc.GetMessageFromMessage_ID("MCT_COM_BASISWT_TX")].Width = 80;
             dataGridView.Columns["お気に入りアイコン"].Width = 30;
 
-            //見えないようにする。
-            dataGridView.Columns[0].Visible = false;
+            //見えないようにする。(0列目はお気に入りアイコン、1,2列目がLOCAL_ID,ORIGINAL_ID)
             dataGridView.Columns[1].Visible = false;
+            dataGridView.Columns[2].Visible = false;
             dataGridView.Columns[commonFunc.GetMessageFromMessage_ID("MCT_COM_FAVORITE_IT")].Visible = false;
             dataGridView.Columns[commonFunc.GetMessageFromMessage_ID("MCT_COM_LOG_TX")].Visible = false;
 
@@ -566,7 +566,10 @@ namespace MediaConcierge
             mediaListDataTableImageColumn.HeaderText = string.Empty;
             mediaListDataTableImageColumn.DefaultCellStyle.NullValue = null;
             mediaListDataTableImageColumn.ValuesAreIcons = true;
-            dataGridView1.Columns.Insert(2, mediaListDataTableImageColumn);
+            if (dataGridView1.Columns[0].Name != "お気に入りアイコン")     //画面更新時は追加済み
+            {
+                dataGridView1.Columns.Insert(0, mediaListDataTableImageColumn);
+            }
         }
 
         public void mediaFilterSearchSort(DataGridView dgv, DataTable t, object[] mediaListColFilterArray, string searchString, string sortColumnName, int sortOrder)
@@ -628,37 +631,37 @@ namespace MediaConcierge
                         dataGridView1["お気に入りアイコン", i].Value = null;
                         break;
                     case (int)FAVORITE_INFO.GR1:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR1));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR1)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR2:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR2));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR2)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR3:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR3));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR3)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR4:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR4));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR4)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR5:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR5));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR5)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR6:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR6));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR6)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR7:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR7));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR7)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR8:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR8));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR8)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR9:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR9));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR9)).ToBitmap();
                         break;
                     case (int)FAVORITE_INFO.GR10:
-                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR10));
+                        dataGridView1["お気に入りアイコン", i].Value = favoriteGP.favoriteIconResource(GetFavoriteIconFromFavoriteGroup(FAVORITE_GROUP.GR10)).ToBitmap();
                         break;
                     default:
-                        dataGridView1["お気に入りアイコン", i].Value = Properties.Resources.favorite;
+                        dataGridView1["お気に入りアイコン", i].Value = Properties.Resources.favorite.ToBitmap();
                         break;
                 }
             }

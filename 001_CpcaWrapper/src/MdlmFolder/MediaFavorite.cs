@@ -32,12 +32,12 @@ namespace MediaConcierge
             {
                 Directory.CreateDirectory(serialNumber);
             }
-            setting.updateSettingFile("FavoriteName0", common.GetMessageFromMessage_ID("MCT_COM_FAVORITE1_TX"), serialNumber + "\\FavoriteGroup.csv");
-            setting.updateSettingFile("FavoriteIcon0", Convert.ToUInt32(FAVORITE_ICON.ICON1).ToString(), serialNumber + "\\FavoriteGroup.csv");
-            setting.updateSettingFile("FavoriteName1", common.GetMessageFromMessage_ID("MCT_COM_FAVORITE2_TX"), serialNumber + "\\FavoriteGroup.csv");
-            setting.updateSettingFile("FavoriteIcon1", Convert.ToUInt32(FAVORITE_ICON.ICON2).ToString(), serialNumber + "\\FavoriteGroup.csv");
-            setting.updateSettingFile("FavoriteName2", common.GetMessageFromMessage_ID("MCT_COM_FAVORITE3_TX"), serialNumber + "\\FavoriteGroup.csv");
-            setting.updateSettingFile("FavoriteIcon2", Convert.ToUInt32(FAVORITE_ICON.ICON3).ToString(), serialNumber + "\\FavoriteGroup.csv");
+            setting.updateSettingFile("FavoriteName0", common.GetMessageFromMessage_ID("MCT_COM_FAVORITE1_TX"), System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"));
+            setting.updateSettingFile("FavoriteIcon0", Convert.ToUInt32(FAVORITE_ICON.ICON1).ToString(), System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"));
+            setting.updateSettingFile("FavoriteName1", common.GetMessageFromMessage_ID("MCT_COM_FAVORITE2_TX"), System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"));
+            setting.updateSettingFile("FavoriteIcon1", Convert.ToUInt32(FAVORITE_ICON.ICON2).ToString(), System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"));
+            setting.updateSettingFile("FavoriteName2", common.GetMessageFromMessage_ID("MCT_COM_FAVORITE3_TX"), System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"));
+            setting.updateSettingFile("FavoriteIcon2", Convert.ToUInt32(FAVORITE_ICON.ICON3).ToString(), System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"));
         }
 
         public bool IsDefaultGroup()

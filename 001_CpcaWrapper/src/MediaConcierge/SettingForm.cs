@@ -238,8 +238,7 @@ namespace MediaConcierge
             {
                 //再起動時にINIファイルへの書き込みが、競合しかねないので、フォームを閉じる際には、書き込み処理を排除する
                 closeState = 1;
-                //アプリケーション再起動
-                System.Windows.Forms.Application.Restart();
+                //アプリケーション再起動は、この画面を閉じた後に Form1 が行う(Mono ではモーダル表示中に主画面を閉じられないため)
             }
 
             ushort copiesTextBoxValue = ushort.Parse(this.copiesTextBox.Text);
@@ -568,8 +567,8 @@ namespace MediaConcierge
                     {
                         //再起動時にINIファイルへの書き込みが、競合しかねないので、フォームを閉じる際には、書き込み処理を排除する
                         closeState = 1;
-                        //アプリケーション再起動
-                        System.Windows.Forms.Application.Restart();
+                        //アプリケーション再起動は、この画面を閉じた後に Form1 が行う
+                        this.Close();
                     }
                     return;
                 }

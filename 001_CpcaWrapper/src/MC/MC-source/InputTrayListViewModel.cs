@@ -462,7 +462,7 @@ namespace MediaConcierge
 
         public void getMediaInInputTrayInfo()
         {
-            if (File.Exists("MediaInInputTrayInfo.csv"))
+            if (File.Exists("MediaInInputtrayInfo.csv"))
             {
                 StreamReader streamReader = new StreamReader("MediaInInputtrayInfo.csv", System.Text.Encoding.GetEncoding("utf-8"));
 

@@ -40,7 +40,7 @@ namespace MediaConcierge
         private Timer linkCheckTimer;
 
         /// <summary>
-        /// デバイス接続待ち画面(メッセージがnullの場合は「接続中」を表示)
+        /// デバイス接続待ち画面(メッセージがnullの場合は「接続できない、再試行中」を表示)
         /// </summary>
         /// <param name="message">表示メッセージ / NW_ERROR / null</param>
         public FrmEngineInitializing(string message)
@@ -50,7 +50,8 @@ namespace MediaConcierge
 
             if (message == null)
             {
-                SetConnectingMessage();
+                // プリンターに接続できるまで待つ(呼び出し元が再試行する)
+                SetPrinterNWErrorMessageNonExit();
             }
             else if (message == NW_ERROR)
             {
@@ -79,17 +80,6 @@ namespace MediaConcierge
         }
 
         #region 表示切替
-
-        /// <summary>
-        /// 「プリンターに接続中」表示
-        /// </summary>
-        private void SetConnectingMessage()
-        {
-            CommonFunctions cf = new CommonFunctions();
-            messageLabel.Text = cf.GetMessageFromMessage_ID("MCT_STT_CONNECTPRINTER_MS");
-            messageLabel.Tag = "MCT_STT_CONNECTPRINTER_MS";
-            progressBar.Visible = true;
-        }
 
         /// <summary>
         /// 「プリンター起動中」表示

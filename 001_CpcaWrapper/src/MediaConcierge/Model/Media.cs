@@ -174,12 +174,13 @@ namespace MediaConcierge
         public void setRegisterableInputTray()
         {
             List<byte> trays = new List<byte>();
-            if ((localID != 0 || originalID != 0) && size != 0 && width > 0 && length > 0)
+            if (localID != 0 || originalID != 0)
             {
                 CommonFunctions cmn = new CommonFunctions();
                 string deviceName = cmn.getDeviceName();
                 EngineInfo engineInfo = new EngineInfo();
-                bool sizeOk = deviceName != null && EngineInfo.DeviceNameIdxTable.ContainsKey(deviceName)
+                // サイズ指定なし（0）の用紙は給紙段の用紙サイズで給紙する
+                bool sizeOk = size == 0 || deviceName != null && EngineInfo.DeviceNameIdxTable.ContainsKey(deviceName)
                     && width >= engineInfo.GetSupportedMinWidth(deviceName) && width <= engineInfo.GetSupportedMaxWidth(deviceName)
                     && length >= engineInfo.GetSupportedMinHeight(deviceName) && length <= engineInfo.GetSupportedMaxHeight(deviceName);
                 if (sizeOk)

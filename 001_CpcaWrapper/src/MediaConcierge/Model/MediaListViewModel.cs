@@ -583,11 +583,12 @@ namespace MediaConcierge
         private object[] findSizeRow(short sizeKey)
         {
             short sizeID = sizeKey;
-            short direction = 1;
+            short direction = 0;
             if (sizeKey >= SIZE_KEY_LONG)
             {
+                // CPCA の LONG は給紙段の方向 1（InputTrayList が InputtrayPaperDirection に LONG を入れる）
                 sizeID = (short)(sizeKey - SIZE_KEY_LONG);
-                direction = 0;
+                direction = 1;
             }
             return SizeTable.FirstOrDefault(r => (short)r[0] == sizeID && (short)r[3] == direction)
                 ?? SizeTable.FirstOrDefault(r => (short)r[0] == sizeID);

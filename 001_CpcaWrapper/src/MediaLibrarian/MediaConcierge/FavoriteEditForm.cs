@@ -117,12 +117,12 @@ namespace MediaConcierge
                                     
                 if (tmp == 0)
                 {
-                    this.favoriteIconDataGridView.Rows.Insert(0, this.favoriteIconResource(tmp));
+                    this.favoriteIconDataGridView.Rows.Insert(0, this.favoriteIconResource(tmp).ToBitmap());
                 }
                 else
                 {
 
-                    this.favoriteIconDataGridView[tmp, 0].Value = this.favoriteIconResource(tmp);
+                    this.favoriteIconDataGridView[tmp, 0].Value = this.favoriteIconResource(tmp).ToBitmap();
 
                 }
             }
@@ -241,11 +241,11 @@ namespace MediaConcierge
                     {
                         settting.updateSettingFile(
                             "FavoriteName" + i.ToString(), this.favoriteNameTextBox.Text,
-                            deviceSerialNumber + "\\FavoriteGroup.csv");
+                            System.IO.Path.Combine(deviceSerialNumber, "FavoriteGroup.csv"));
 
                         settting.updateSettingFile(
                             "FavoriteIcon" + i.ToString(), (this.favoriteIconDataGridView.CurrentCell.ColumnIndex + 1).ToString(),
-                            deviceSerialNumber + "\\FavoriteGroup.csv");
+                            System.IO.Path.Combine(deviceSerialNumber, "FavoriteGroup.csv"));
 
                         int tmpint = 1;
                         tmpint = 1 << i;
@@ -270,10 +270,10 @@ namespace MediaConcierge
                     {
                         settting.updateSettingFile(
                             "FavoriteName" + i.ToString(), this.favoriteNameTextBox.Text,
-                            deviceSerialNumber + "\\FavoriteGroup.csv");
+                            System.IO.Path.Combine(deviceSerialNumber, "FavoriteGroup.csv"));
                         settting.updateSettingFile(
                             "FavoriteIcon" + i.ToString(), (this.favoriteIconDataGridView.CurrentCell.ColumnIndex + 1).ToString(),
-                            deviceSerialNumber + "\\FavoriteGroup.csv");
+                            System.IO.Path.Combine(deviceSerialNumber, "FavoriteGroup.csv"));
 
                         int tmpint = 1;
                         tmpint = 1 << i;

@@ -34,10 +34,11 @@ namespace MediaConcierge
         }
 
         //confirmTrayStateSetMediaOrNotの結果（1:セット可能 2:セット不可）
+        //registMedia は割り当て済みトレイの値が POSSIBLE のとき「用紙変更不可」とするため、POSSIBLE はセット不可（2）の値
         private enum MEDIA_EDIT_IS_POSSIBLE
         {
-            POSSIBLE = 1,
-            IMPOSSIBLE = 2
+            POSSIBLE = 2,
+            IMPOSSIBLE = 1
         }
     }
 }

@@ -78,7 +78,7 @@ namespace MediaConcierge
             int i = 0;
             foreach (Favorite f in fg.getFavoriteList())
             {
-                favoriteGropuDataGridView["お気に入りアイコン", i].Value = fg.favoriteIconResource(f.IconID);
+                favoriteGropuDataGridView["お気に入りアイコン", i].Value = fg.favoriteIconResource(f.IconID).ToBitmap();
                 favoriteGropuDataGridView["ICON_ID", i].Value = f.IconID.ToString();
                 i = i + 1;
             }
@@ -330,8 +330,8 @@ namespace MediaConcierge
                 {
                     if (setting.getFavoriteName(i) == favoriteGropuDataGridView[1, ((DataGridViewRow)selectedRow).Index].Value.ToString() && setting.getFavoriteIcon(i) == (int)(FAVORITE_ICON)Enum.Parse(typeof(FAVORITE_ICON), favoriteGropuDataGridView[2, ((DataGridViewRow)selectedRow).Index].Value.ToString(), true))
                     {
-                        setting.DeleteSettingValueFromFile("FavoriteName" + i.ToString(), serialNumber + "\\FavoriteGroup.csv");
-                        setting.DeleteSettingValueFromFile("FavoriteIcon" + i.ToString(), serialNumber + "\\FavoriteGroup.csv");
+                        setting.DeleteSettingValueFromFile("FavoriteName" + i.ToString(), System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"));
+                        setting.DeleteSettingValueFromFile("FavoriteIcon" + i.ToString(), System.IO.Path.Combine(serialNumber, "FavoriteGroup.csv"));
 
                         //削除対象のお気に入りグループ識別フラグ
                         favoriteGroup = (uint)1 << i;

@@ -19,7 +19,7 @@ namespace MediaConcierge
 		{
 			FavoriteGroup favoriteGroup = new FavoriteGroup();
 			CommonFunctions comFunc = new CommonFunctions();
-			if (!(System.IO.File.Exists(comFunc.getDeviceSerialNumber() + "\\" + "FavoriteGroup.csv")))
+			if (!(System.IO.File.Exists(System.IO.Path.Combine(comFunc.getDeviceSerialNumber(), "FavoriteGroup.csv"))))
 			{
 				favoriteGroup.CreateDefaultGroup();
 			}

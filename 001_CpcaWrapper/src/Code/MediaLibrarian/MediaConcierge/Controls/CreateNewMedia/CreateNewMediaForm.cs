@@ -610,25 +610,21 @@ namespace MediaConcierge
                     e.DrawBackground();
                     e.Graphics.DrawImage(MediaConcierge.Properties.Resources.Flap1, e.Bounds.X, e.Bounds.Y);
                     e.Graphics.DrawString(envelopComboBox.Items[e.Index].ToString(), comboFont, new SolidBrush(Color.Black), e.Bounds.X + 8 + Properties.Resources.Flap1.Width, e.Bounds.Y + 3);
-                    e.Graphics.Dispose();
                     break;
                 case 1: //30mm
                     e.DrawBackground();
                     e.Graphics.DrawImage(MediaConcierge.Properties.Resources.Flap5, e.Bounds.X, e.Bounds.Y);
                     e.Graphics.DrawString(envelopComboBox.Items[e.Index].ToString(), comboFont, new SolidBrush(Color.Black), e.Bounds.X + 8 + Properties.Resources.Flap2.Width, e.Bounds.Y + 3);
-                    e.Graphics.Dispose();
                     break;
                 case 2: //46mm
                     e.DrawBackground();
                     e.Graphics.DrawImage(MediaConcierge.Properties.Resources.Flap3, e.Bounds.X, e.Bounds.Y);
                     e.Graphics.DrawString(envelopComboBox.Items[e.Index].ToString(), comboFont, new SolidBrush(Color.Black), e.Bounds.X + 8 + Properties.Resources.Flap3.Width, e.Bounds.Y + 3);
-                    e.Graphics.Dispose();
                     break;
                 case 3: //15mm
                     e.DrawBackground();
                     e.Graphics.DrawImage(MediaConcierge.Properties.Resources.Flap4, e.Bounds.X, e.Bounds.Y);
                     e.Graphics.DrawString(envelopComboBox.Items[e.Index].ToString(), comboFont, new SolidBrush(Color.Black), e.Bounds.X + 8 + Properties.Resources.Flap5.Width, e.Bounds.Y + 3);
-                    e.Graphics.Dispose();
                     break;
                 default:
                     break;
@@ -774,19 +770,16 @@ namespace MediaConcierge
                 case 0: //なし
                     e.DrawBackground();
                     e.Graphics.DrawString(sukimeComboBox.Items[e.Index].ToString(), comboFont, new SolidBrush(Color.Black), e.Bounds.X, e.Bounds.Y + 3);
-                    e.Graphics.Dispose();
                     break;
                 case 1: //H方向
                     e.DrawBackground();
                     e.Graphics.DrawImage(MediaConcierge.Properties.Resources.H_direction, e.Bounds.X, e.Bounds.Y);
                     e.Graphics.DrawString(sukimeComboBox.Items[e.Index].ToString(), comboFont, new SolidBrush(Color.Black), e.Bounds.X + 8 + Properties.Resources.H_direction.Width, e.Bounds.Y + 3);
-                    e.Graphics.Dispose();
                     break;
                 case 2: //V方向
                     e.DrawBackground();
                     e.Graphics.DrawImage(MediaConcierge.Properties.Resources.V_direction, e.Bounds.X, e.Bounds.Y);
                     e.Graphics.DrawString(sukimeComboBox.Items[e.Index].ToString(), comboFont, new SolidBrush(Color.Black), e.Bounds.X + 8 + Properties.Resources.V_direction.Width, e.Bounds.Y + 3);
-                    e.Graphics.Dispose();
                     break;
                 default:
                     break;
