@@ -159,9 +159,13 @@ namespace EngineStandIn
                         Parameters2 = Shorts(m.GetAttribute("p2")),
                     };
                     int count = m.HasAttribute("p2count") ? int.Parse(m.GetAttribute("p2count")) : 0;
+                    short engine;
+                    bool known = MediaConcierge.MediaParamConst.DeviceListTable.TryGetValue(state.DeviceName, out engine);
                     while (medium.Parameters2.Count < count)
                     {
-                        medium.Parameters2.Add(0);
+                        // 調整値の既定値 (画像位置の台形・直角などは0でない)
+                        int slot = medium.Parameters2.Count;
+                        medium.Parameters2.Add(known && slot < MediaConcierge.MediaParamConst.DEFAULT_VALUES.GetLength(0) ? MediaConcierge.MediaParamConst.DEFAULT_VALUES[slot, engine] : (short)0);
                     }
                     state.Libraries[type - 1].Add(medium);
                 }
