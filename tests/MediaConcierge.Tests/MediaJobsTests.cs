@@ -19,9 +19,7 @@ namespace MediaConcierge.Tests
 
         public MediaJobsTests()
         {
-            MainViewModel mainViewModel = new MainViewModel();
-            mainViewModel.mediaListVM.initialzieMediaLibraryInfo();
-            mainViewModel.inputTrayListVM.initializeInputTrayInfo();
+            m_printer.Refresh();
         }
 
         private static T Field<T>(object i_obj, string i_name)

@@ -32,11 +32,28 @@ namespace MediaConcierge.Tests
             state.AdminPassword = "5678";
             Engine = new Engine(state);
             new CpcaServer(Engine, Address, CpcaPacket.Port).Start();
-            Tuif = new TuifServer(Address);
+            Tuif = new TuifServer(Address, Engine);
             Tuif.Start();
             new MiraServer(Address, MiraServer.DEFAULT_PORT).Start();
             new CommonFunctions().setEngineIpAddress(Address);
             new Localize().InitLocalize("en");
+            // the media library and the tray list, read once as InitAsync does at start
+            MainViewModel mainViewModel = new MainViewModel();
+            mainViewModel.mediaListVM.initialzieMediaLibraryInfo();
+            mainViewModel.inputTrayListVM.initializeInputTrayInfo();
+        }
+
+        /// <summary>
+        /// Re-reads the printer's library, tray assignments, paper sizes and states into the program's lists, as the main
+        /// window does when the printer reports a change.
+        /// </summary>
+        public void Refresh()
+        {
+            new MediaListViewModel().getInstanceMediaCatalogType2().updateType2MediaCatalogByMediaLib();
+            InputTrayList trays = new InputTrayListViewModel().getInstanceInputTrayList();
+            trays.updateAssignedMediaInfo();
+            trays.updateInputTrayPaperSizeInfo();
+            trays.UpdateInputTrayState();
         }
 
         public EngineStandIn.Tray Tray(byte i_alias)

@@ -54,7 +54,6 @@ namespace MediaConcierge.Tests
             // tray 142 (multi-drawer deck): no other test uses it; the stand-in closes it again after openSeconds
             const byte TRAY = 142;
             var vm = new InputTrayListViewModel();
-            vm.initializeInputTrayInfo();
 
             var states = new List<InputTrayState>();
             var received = new ManualResetEventSlim();

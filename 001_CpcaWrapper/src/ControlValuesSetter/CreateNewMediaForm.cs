@@ -190,6 +190,7 @@ namespace MediaConcierge
                     dataGridView2.Columns[cnt].HeaderText = favoriteListDataTableColumn[cnt].ColumnName.ToString();
                     dataGridView2.Columns[cnt].SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
+                dataGridView2.Columns.Insert(0, new DataGridViewCheckBoxColumn() { Name = "columnCheck", DataPropertyName = "columnCheck" });   // 列の並びをデータテーブルと同じにする
             }
             else
             {

@@ -141,6 +141,8 @@ namespace MediaConcierge
                     //フォームを破棄
                     frmAdj2ndTransV.Dispose();
                 }
+            // 非表示にしたこの画面も閉じる (Mono は非表示のまま閉じないモーダルの親画面を無効のまま残す)
+            this.Close();
         }
         #region Windows フォーム デザイナで生成されたコード
 

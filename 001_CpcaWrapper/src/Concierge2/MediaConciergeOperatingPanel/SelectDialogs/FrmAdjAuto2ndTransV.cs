@@ -270,6 +270,8 @@ namespace MediaConcierge
 						frmAdj2ndTransV.Dispose();
 					}
 				}
+				// 手動調整画面が非表示にしたこの画面を閉じる (Mono は閉じないモーダルの親画面を無効のまま残す)
+				Close();
 			}
 		}
 
