@@ -120,12 +120,12 @@ namespace MediaConcierge
             }
 
             Label label = new Label();
-            label.AutoSize = true;
-            label.MaximumSize = new Size(420, 0);
             label.Text = text ?? "";
             label.Location = new Point(left, 20);
             form.Controls.Add(label);
-            Size textSize = label.GetPreferredSize(new Size(420, 0));
+            // wrapped at 420 px; measured with the same wrapping rule the label draws with
+            Size textSize = TextRenderer.MeasureText(label.Text, label.Font, new Size(420, 0), TextFormatFlags.WordBreak);
+            label.Size = new Size(textSize.Width + 4, textSize.Height + 4);
 
             Tuple<string, DialogResult>[] buttonDefs = GetButtons(buttons);
             int buttonWidth = 90;
