@@ -183,7 +183,13 @@ namespace MediaConcierge.Tests
                 Assert.True(RunJobUntilFinished(() => new TUIFWrapper.TUIFWrapper().DoAuto2ndTransAdj(
                     TUIFWrapper.YP_REVISE_MODE.YP_2TURNELEC_FINETUNE, cf.GetTuifDeckID(TRAY), TUIFWrapper.YP_SIDEFLG.YP_SIDEFLG_DOUBLE), out result));
                 // what CompleteDialogAuto2ndTransV shows as "after": the medium the printer stored the result in
+                // (a job-finished status of an earlier job may arrive first, so the read back waits a little)
                 Media after = ReadBack();
+                for (int i = 0; i < 50 && front == after.Param.GetParam(MediaParamConst.ADJ_PARAM.SIDE1_TRANSFER); i++)
+                {
+                    Thread.Sleep(100);
+                    after = ReadBack();
+                }
                 Assert.NotEqual(front, after.Param.GetParam(MediaParamConst.ADJ_PARAM.SIDE1_TRANSFER));
                 Assert.NotEqual(back, after.Param.GetParam(MediaParamConst.ADJ_PARAM.SIDE2_TRANSFER));
             }
@@ -249,6 +255,34 @@ namespace MediaConcierge.Tests
                     vm.deleteSensorErrorNotifyEventHandler(handler);
                     m_printer.Tuif.SensorStatus = 0;
                     m_printer.Tuif.PushStatus(EngineStandIn.TuifServer.STATUS_SENSING_UNIT, 0);
+                }
+            }
+        }
+
+        [Fact]
+        public void DiagImgPositionCombos()
+        {
+            Media media = ReadBack();
+            using (var owner = new Form())
+            using (var form = new FrmAdjImgPosition(media, TRAY, 4))
+            {
+                owner.Show();
+                form.Show(owner);
+                Application.DoEvents();
+                foreach (ComboBox c in new CommonFunctions().GetAllControls(form).OfType<ComboBox>())
+                {
+                    string err = "ok";
+                    try
+                    {
+                        using (var bmp = new System.Drawing.Bitmap(400, 100))
+                        using (var g = System.Drawing.Graphics.FromImage(bmp))
+                        {
+                            typeof(ComboBox).GetMethod("Draw", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                .Invoke(c, new object[] { new System.Drawing.Rectangle(0, 0, 400, 100), g });
+                        }
+                    }
+                    catch (Exception ex) { err = (ex.InnerException ?? ex).Message; }
+                    Console.WriteLine("DIAG " + c.Name + " parent=" + c.Parent.Name + " bounds=" + c.Bounds + " client=" + c.ClientRectangle + " vis=" + c.Visible + " mode=" + c.DrawMode + " ih=" + c.ItemHeight + " sel=" + c.SelectedIndex + " items=" + c.Items.Count + " font=" + c.Font + " -> " + err);
                 }
             }
         }
