@@ -336,8 +336,78 @@ namespace MediaConcierge.Tests
             }
             finally
             {
-                InputTray inputTray = new InputTrayListViewModel().getInstanceInputTrayList().getInputTray(trayId);
-                inputTray.assignToInputTray(before == null ? Type2.getNotAssignedMedia() : Type2.getMediaByName(before.Name));
+                RestoreTray163(before);
+            }
+        }
+
+        /// <summary>Form1 as Program.InitAsync and Form1_Load prepare it, with its tray buttons.</summary>
+        private Form1 CreateForm1()
+        {
+            var form = new Form1();
+            form.setTrayInfo();
+            return form;
+        }
+
+        private void RestoreTray163(EngineStandIn.Medium i_before)
+        {
+            Media media = i_before == null ? null : Type2.getMedia(i_before.LocalId, i_before.OriginalId);
+            new InputTrayListViewModel().getInstanceInputTrayList().getInputTray(163).assignToInputTray(media ?? Type2.getNotAssignedMedia());
+        }
+
+        // 10: a list row dropped on a tray button (Form1's DragDrop, "list" branch; Mono's drag itself works under Xvfb)
+        // assigns the media to that tray at the printer (2425).
+        [Fact]
+        public void DroppingAListRowOnATrayAssignsItAtThePrinter()
+        {
+            EngineStandIn.Medium before = m_printer.Tray(163).Assigned;
+            Media media = Type2.getMediaByName("My Plain A4");
+            using (Form1 form = CreateForm1())
+            {
+                try
+                {
+                    Control button = form.Controls.Find("inputTrayButton163", true)[0];
+                    var drop = new DragEventArgs(new DataObject(media), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                    Call(form, "inputTrayButton_DragDrop", button, drop);
+                    Assert.Equal(media.LocalID, m_printer.Tray(163).Assigned.LocalId);
+                    Assert.Equal(media.OriginalID, m_printer.Tray(163).Assigned.OriginalId);
+                }
+                finally
+                {
+                    RestoreTray163(before);
+                }
+            }
+        }
+
+        // 10: the list's "allot" button makes the trays blink; a click on a tray of Form1 then assigns the row's media.
+        [Fact]
+        public void AllotButtonThenATrayClickAssignsTheSelectedMedia()
+        {
+            EngineStandIn.Medium before = m_printer.Tray(163).Assigned;
+            using (Form1 form = CreateForm1())
+            {
+                Call(form, "MediaListButton_Click", form, EventArgs.Empty);
+                Form3 list = Field<Form3>(form, "form3");
+                try
+                {
+                    int row = Array.IndexOf(Names(Field<DataGridView>(list, "dataGridView1")), "My Plain A4");
+                    list.GetType().GetField("dataGridView1_selectedRowID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(list, row);
+                    Call(list, "button3_ClickAsync", list, EventArgs.Empty);
+                    for (int i = 0; i < 100 && Field<Media>(form, "mediaFromMediaList") == null; i++)
+                    {
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Equal("My Plain A4", Field<Media>(form, "mediaFromMediaList").Name);
+
+                    Control button = form.Controls.Find("inputTrayButton163", true)[0];
+                    Call(form, "inputTrayButton_MouseClick", button, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Assert.Equal("My Plain A4", m_printer.Tray(163).Assigned.Name);
+                    Assert.Null(Field<Media>(form, "mediaFromMediaList"));
+                }
+                finally
+                {
+                    list.Close();
+                    RestoreTray163(before);
+                }
             }
         }
 

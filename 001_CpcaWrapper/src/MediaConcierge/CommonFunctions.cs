@@ -664,7 +664,7 @@ namespace MediaConcierge
         // センシングユニットで読み取れる用紙か（タブ紙・封筒・ラベル・OHP・透明/半透明は不可）
         private bool IsSensingMedia(Media media)
         {
-            return media.Shape != Media.Shape_Tab && media.Shape != Media.Shape_Envelope
+            return media != null && media.Shape != Media.Shape_Tab && media.Shape != Media.Shape_Envelope
                 && media.Surface != Media.Surface_Label && media.Surface != Media.Surface_OHP
                 && media.Color != Media.Color_Clear && media.Color != Media.Color_Translucent;
         }
@@ -675,7 +675,7 @@ namespace MediaConcierge
         /// </summary>
         public Media MakeMediaFromMediaAndInputTraySize(Media media, byte trayID)
         {
-            if (media.Size == 0)
+            if (media != null && media.Size == 0)
             {
                 new InputTrayListViewModel().getInstanceInputTrayList().updateInputTrayPaperSizeInfo(trayID);
             }
@@ -687,8 +687,8 @@ namespace MediaConcierge
         /// </summary>
         public Media MakeMediaFromMediaAndInputTraySizeOnly(Media media, byte trayID)
         {
-            Media result = media.Clone();
-            if (result.Size == 0)
+            Media result = media?.Clone();
+            if (result != null && result.Size == 0)
             {
                 InputTray inputTray = new InputTrayListViewModel().getInstanceInputTrayList().getInputTray(trayID);
                 if (inputTray != null)
