@@ -260,31 +260,76 @@ namespace MediaConcierge.Tests
         }
 
         [Fact]
-        public void DiagImgPositionCombos()
+        public void ManualImagePositionIsAddedToTheMediaAndReadsBack()
         {
             Media media = ReadBack();
-            using (var owner = new Form())
-            using (var form = new FrmAdjImgPosition(media, TRAY, 4))
+            short before = media.Param.GetParam(MediaParamConst.ADJ_PARAM.SIDE1_TOP_REGIST);
+            Exception unhandled = null;
+            ThreadExceptionEventHandler catcher = (s, e) => unhandled = e.Exception;
+            Application.ThreadException += catcher;
+            try
             {
-                owner.Show();
-                form.Show(owner);
-                Application.DoEvents();
-                foreach (ComboBox c in new CommonFunctions().GetAllControls(form).OfType<ComboBox>())
+                using (var owner = new Form())
+                using (var form = new FrmAdjImgPosition(media, TRAY, 4))
                 {
-                    string err = "ok";
-                    try
-                    {
-                        using (var bmp = new System.Drawing.Bitmap(400, 100))
-                        using (var g = System.Drawing.Graphics.FromImage(bmp))
-                        {
-                            typeof(ComboBox).GetMethod("Draw", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                                .Invoke(c, new object[] { new System.Drawing.Rectangle(0, 0, 400, 100), g });
-                        }
-                    }
-                    catch (Exception ex) { err = (ex.InnerException ?? ex).Message; }
-                    Console.WriteLine("DIAG " + c.Name + " parent=" + c.Parent.Name + " bounds=" + c.Bounds + " client=" + c.ClientRectangle + " vis=" + c.Visible + " mode=" + c.DrawMode + " ih=" + c.ItemHeight + " sel=" + c.SelectedIndex + " items=" + c.Items.Count + " font=" + c.Font + " -> " + err);
+                    owner.Show();
+                    form.Show(owner);
+                    Application.DoEvents();
+                    // the screen draws (its tray combo box is owner-drawn) without an unhandled exception
+                    Assert.Null(unhandled);
+                    // lead edge of the front side +0.1 mm, Apply: the shift is added to the medium's registration
+                    Find<Button>(form, "FrontSideShift_E_ButtonUp").PerformClick();
+                    Find<Button>(form, "applyButton").PerformClick();
+                    Media adjusted = ReadBack();
+                    Assert.Equal(before + 1, adjusted.Param.GetParam(MediaParamConst.ADJ_PARAM.SIDE1_TOP_REGIST));
+                    Assert.False(adjusted.Param.IsDefault(MediaParamConst.ADJ_NAME.ADJ_IMG_POSITION));
+                    // Apply set the shift back to 0: -0.1 mm and Apply again restores the value
+                    Assert.Equal("0.0", Find<TextBox>(form, "FrontSideShift_E_TextBox").Text);
+                    Find<Button>(form, "FrontSideShift_E_ButtonDown").PerformClick();
+                    Find<Button>(form, "applyButton").PerformClick();
                 }
             }
+            finally
+            {
+                Application.ThreadException -= catcher;
+            }
+            Assert.Equal(before, ReadBack().Param.GetParam(MediaParamConst.ADJ_PARAM.SIDE1_TOP_REGIST));
+        }
+
+        [Fact]
+        public void ChartPrintWhenTheTuifConnectionIsLostReturnsCommunicationError()
+        {
+            // a printer whose TUIF ports accept the channels and then go away (127.0.0.2: the stand-in is on 127.0.0.1)
+            var cf = new CommonFunctions();
+            var tuif = new TUIFWrapper.TUIFWrapper();
+            var address = System.Net.IPAddress.Parse("127.0.0.2");
+            var commandPort = new System.Net.Sockets.TcpListener(address, EngineStandIn.TuifServer.COMMAND_PORT);
+            var statusPort = new System.Net.Sockets.TcpListener(address, EngineStandIn.TuifServer.STATUS_PORT);
+            commandPort.Start();
+            statusPort.Start();
+            cf.disconnectTUIFPort();
+            try
+            {
+                Assert.NotEqual(-1, tuif.openTUIFCmdConnection2(address.ToString()));
+                Assert.NotEqual(-1, tuif.openTUIFStatsConnection2(address.ToString()));
+                commandPort.AcceptTcpClient().Close();
+                statusPort.AcceptTcpClient().Close();
+                commandPort.Stop();
+                statusPort.Stop();
+                // the send fails, the one reconnection fails too: 2 (FrmAdjImgPosition shows the network error)
+                Assert.Equal(2, (int)tuif.PrintTestChartImgPositionAdj(1, cf.GetTuifDeckID(TRAY)));
+            }
+            finally
+            {
+                commandPort.Stop();
+                statusPort.Stop();
+                cf.disconnectTUIFPort();
+                using (var cancel = new CancellationTokenSource(TimeSpan.FromSeconds(10)))
+                {
+                    cf.connectTUIFPort(cancel.Token);
+                }
+            }
+            Assert.True(tuif.isConnectedCmdPort() && tuif.isConnectedStsPort());
         }
     }
 }

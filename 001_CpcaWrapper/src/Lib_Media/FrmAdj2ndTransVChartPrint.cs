@@ -290,7 +290,6 @@ namespace MediaConcierge
             e.Graphics.DrawString(cassetteSelectComboBox.Items[e.Index].ToString(), fnt, new SolidBrush(Color.Black), e.Bounds.X + Resources._1.Width, e.Bounds.Y);
             e.Graphics.DrawImage(iconImageList.Images[e.Index], e.Bounds.X, e.Bounds.Y);
             e.DrawFocusRectangle();
-            e.Graphics.Dispose();
         }
         private void cassetteSelectComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {

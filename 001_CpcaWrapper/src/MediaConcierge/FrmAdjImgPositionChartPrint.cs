@@ -308,7 +308,6 @@ namespace MediaConcierge
 			e.Graphics.DrawString(cassetteSelectComboBox.Items[e.Index].ToString(), fontNew, new SolidBrush(Color.Black), e.Bounds.X + MediaConcierge.Properties.Resources._1.Width, e.Bounds.Y);
 			e.Graphics.DrawImage(iconImageList.Images[e.Index], e.Bounds.X, e.Bounds.Y);
 			e.DrawFocusRectangle();
-			e.Graphics.Dispose();
 		}
 
 		private void cassetteSelectComboBox_SelectedIndexChanged(System.Object sender, EventArgs e)

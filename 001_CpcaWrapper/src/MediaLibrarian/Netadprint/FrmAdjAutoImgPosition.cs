@@ -499,7 +499,6 @@ namespace MediaConcierge
 
             e.DrawFocusRectangle();
 
-            e.Graphics.Dispose();
         }
 
         private void cassetteSelectComboBox_SelectedIndexChanged(object sender, System.EventArgs e)

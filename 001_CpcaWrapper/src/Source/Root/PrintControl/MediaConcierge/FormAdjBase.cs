@@ -248,7 +248,6 @@ namespace MediaConcierge
             e.Graphics.DrawImage(iconImageList.Images[e.Index], e.Bounds.X, e.Bounds.Y);
 
             e.DrawFocusRectangle();
-            e.Graphics.Dispose();
 
         }
 
