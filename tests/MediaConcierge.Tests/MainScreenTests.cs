@@ -123,6 +123,26 @@ namespace MediaConcierge.Tests
         // 2: clicking a tray opens Form2 (inputTrayButton_MouseClick -> form2.Show()); Form2's own load, issue [7/9], still
         //    ends the process under the test host, so it is checked on screen only (see the note of issue 7).
 
+        // 2 -----------------------------------------------------------------------------------------------------------
+        [Fact]
+        public void ClickingATrayOpensItsMediaDialog()
+        {
+            // (a locked tray opens it read-only behind a modal notice, and a printing tray gives a modal error: seen on screen)
+            using (Form1 form = CreateForm1())
+            {
+                Call(form, "inputTrayButton_MouseClick", Find<DeckButton>(form, "inputTrayButton197"), new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                try
+                {
+                    Assert.True(form.form2.Visible);
+                    Assert.Equal((byte)197, Form2.dkID);
+                }
+                finally
+                {
+                    form.form2.Close();
+                }
+            }
+        }
+
         // 3 -----------------------------------------------------------------------------------------------------------
         [Fact]
         public void DroppingATraysPaperOnAnotherTrayAssignsItAtThePrinter()
