@@ -71,8 +71,6 @@ namespace EngineStandIn
                             return Get2((CpcaGet2)request);
                         case CpcaCheckUserPassword2.ID:
                             return CheckUserPassword2((CpcaCheckUserPassword2)request);
-                        case 110:   // AcquireRecords2: ログは持たないので空の一覧
-                            return Reply(request, Cpca.STATUS_OK).Encode();
                         default:
                             return StatusOnly(i_request, Cpca.STATUS_UNKNOWN_OPERATION);
                     }

@@ -125,6 +125,22 @@ namespace MediaConcierge
         }
 
         /// <summary>
+        /// 画面とその全コントロールに言語別のフォントを設定する（新規の画面用）
+        /// </summary>
+        public void SetFormFont(Control top)
+        {
+            Font font = getFormFont(Control.DefaultFont);
+            top.Font = font;
+            foreach (Control c in GetAllControls(top))
+            {
+                if (c != null)
+                {
+                    c.Font = font;
+                }
+            }
+        }
+
+        /// <summary>
         /// 指定コントロール配下の全コントロールを（入れ子も含めて）返す
         /// </summary>
         public Control[] GetAllControls(Control top)

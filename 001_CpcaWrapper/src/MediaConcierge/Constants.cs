@@ -6,26 +6,26 @@ namespace MediaConcierge
     public static class Constants
     {
         /// <summary>
-        /// 入力トレイID（CPCAのトレイエイリアス）。値はメイン画面のボタン名 inputTrayButton&lt;ID&gt; と同じ
+        /// 入力トレイID（CPCAのトレイエイリアス）。値は CpcaID.InputTray と同じで、メイン画面のボタン名 inputTrayButton&lt;ID&gt; の番号
         /// </summary>
         public enum TrayIdList
         {
-            TRAY_ID_MANUAL = 7,         // 手差し
-            TRAY_ID_DRW1 = 101,         // 引き出し1
-            TRAY_ID_DRW2 = 102,         // 引き出し2
-            TRAY_ID_DRW3 = 103,         // 引き出し3
-            TRAY_ID_DK1 = 141,          // デッキ1
-            TRAY_ID_DK2 = 142,          // デッキ2
-            TRAY_ID_ODK1 = 161,         // オプションデッキ1
-            TRAY_ID_ODK2 = 162,         // オプションデッキ2
-            TRAY_ID_ODK3 = 163,         // オプションデッキ3
-            TRAY_ID_ODK4 = 164,         // オプションデッキ4
-            TRAY_ID_ODK5 = 165,         // オプションデッキ5
-            TRAY_ID_ODK6 = 166,         // オプションデッキ6
-            TRAY_ID_EMB = 194,          // 折り機インサーター
-            TRAY_ID_LF = 196,           // インサーター1
-            TRAY_ID_ENVL = 197,         // インサーター2
-            TRAY_ID_EFD = 212,          // EFDトレイ
+            TRAY_ID_MANUAL = (int)CpcaWrapper.CpcaID.InputTray.MANUAL,  // 手差し
+            TRAY_ID_DRW1 = (int)CpcaWrapper.CpcaID.InputTray.CASSETTE_1,  // 引き出し1
+            TRAY_ID_DRW2 = (int)CpcaWrapper.CpcaID.InputTray.CASSETTE_2,  // 引き出し2
+            TRAY_ID_DRW3 = (int)CpcaWrapper.CpcaID.InputTray.CASSETTE_3,  // 引き出し3
+            TRAY_ID_DK1 = (int)CpcaWrapper.CpcaID.InputTray.DECK_1,  // デッキ1
+            TRAY_ID_DK2 = (int)CpcaWrapper.CpcaID.InputTray.DECK_2,  // デッキ2
+            TRAY_ID_ODK1 = (int)CpcaWrapper.CpcaID.InputTray.OPTION_DECK_1,  // オプションデッキ1
+            TRAY_ID_ODK2 = (int)CpcaWrapper.CpcaID.InputTray.OPTION_DECK_2,  // オプションデッキ2
+            TRAY_ID_ODK3 = (int)CpcaWrapper.CpcaID.InputTray.OPTION_DECK_3,  // オプションデッキ3
+            TRAY_ID_ODK4 = (int)CpcaWrapper.CpcaID.InputTray.OPTION_DECK_4,  // オプションデッキ4
+            TRAY_ID_ODK5 = (int)CpcaWrapper.CpcaID.InputTray.OPTION_DECK_5,  // オプションデッキ5
+            TRAY_ID_ODK6 = (int)CpcaWrapper.CpcaID.InputTray.OPTION_DECK_6,  // オプションデッキ6
+            TRAY_ID_EMB = (int)CpcaWrapper.CpcaID.InputTray.FOLDER_1_INSERTER_TRAY_1,  // 折り機インサーター
+            TRAY_ID_LF = (int)CpcaWrapper.CpcaID.InputTray.INSERTER_1_INSERTER_TRAY_1,  // インサーター1
+            TRAY_ID_ENVL = (int)CpcaWrapper.CpcaID.InputTray.INSERTER_1_INSERTER_TRAY_2,  // インサーター2
+            TRAY_ID_EFD = (int)CpcaWrapper.CpcaID.InputTray.EFD_TRAY_1,  // EFDトレイ
             TRAY_ID_MAX = 255,          // トレイID配列の要素数（トレイIDの上限）
         }
 

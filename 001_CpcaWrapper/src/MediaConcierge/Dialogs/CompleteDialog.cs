@@ -65,15 +65,7 @@ namespace MediaConcierge
             closeButton.Text = cf.GetMessageFromMessage_ID("MCT_COM_CLOSE_KT");
             closeButton.Tag = "MCT_COM_CLOSE_KT";
 
-            Font font = cf.getFormFont(Control.DefaultFont);
-            this.Font = font;
-            foreach (Control c in cf.GetAllControls(this))
-            {
-                if (c != null)
-                {
-                    c.Font = font;
-                }
-            }
+            cf.SetFormFont(this);
         }
 
         /// <summary>

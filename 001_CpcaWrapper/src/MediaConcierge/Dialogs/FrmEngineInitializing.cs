@@ -251,15 +251,7 @@ namespace MediaConcierge
             exitButton.Text = cf.GetMessageFromMessage_ID("MCT_COM_CLOSE_KT");
             exitButton.Tag = "MCT_COM_CLOSE_KT";
 
-            Font font = cf.getFormFont(Control.DefaultFont);
-            this.Font = font;
-            foreach (Control c in cf.GetAllControls(this))
-            {
-                if (c != null)
-                {
-                    c.Font = font;
-                }
-            }
+            cf.SetFormFont(this);
         }
 
         protected override void Dispose(bool disposing)

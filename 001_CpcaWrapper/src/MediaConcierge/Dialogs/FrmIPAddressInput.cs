@@ -151,15 +151,7 @@ namespace MediaConcierge
             cancelButton.Text = cf.GetMessageFromMessage_ID("MCT_COM_CANCEL_KT");
             cancelButton.Tag = "MCT_COM_CANCEL_KT";
 
-            Font font = cf.getFormFont(Control.DefaultFont);
-            this.Font = font;
-            foreach (Control c in cf.GetAllControls(this))
-            {
-                if (c != null)
-                {
-                    c.Font = font;
-                }
-            }
+            cf.SetFormFont(this);
         }
 
         protected override void Dispose(bool disposing)

@@ -105,15 +105,7 @@ namespace MediaConcierge
             messageLabel.Text = cf.GetMessageFromMessage_ID("MCT_STT_PRINTINGCHART_MS");
             messageLabel.Tag = "MCT_STT_PRINTINGCHART_MS";
 
-            Font font = cf.getFormFont(Control.DefaultFont);
-            this.Font = font;
-            foreach (Control c in cf.GetAllControls(this))
-            {
-                if (c != null)
-                {
-                    c.Font = font;
-                }
-            }
+            cf.SetFormFont(this);
         }
 
         protected override void Dispose(bool disposing)

@@ -405,9 +405,8 @@ namespace MediaConcierge
             }
             try
             {
-                if (!File.Exists(SEARCH_HISTORY_FILE)) return;
-                string[] lines = File.ReadAllLines(SEARCH_HISTORY_FILE, Encoding.UTF8);
-                for (int i = 0; i < lines.Length && i < searchHistoryData.Length && i < SEARCH_HISTORY_MAX; i++)
+                List<string> lines = new SearchHistory().readHistoryDataFromFile(SEARCH_HISTORY_FILE);
+                for (int i = 0; i < lines.Count && i < searchHistoryData.Length && i < SEARCH_HISTORY_MAX; i++)
                 {
                     searchHistoryData[i] = lines[i];
                 }
@@ -423,8 +422,8 @@ namespace MediaConcierge
         {
             try
             {
-                File.WriteAllLines(SEARCH_HISTORY_FILE,
-                    searchHistoryData.Where(s => s != null).Take(SEARCH_HISTORY_MAX).ToArray(), Encoding.UTF8);
+                new SearchHistory().writeHistoryDataToFile(SEARCH_HISTORY_FILE,
+                    searchHistoryData.Where(s => s != null).Take(SEARCH_HISTORY_MAX).ToList());
             }
             catch (Exception ex)
             {
