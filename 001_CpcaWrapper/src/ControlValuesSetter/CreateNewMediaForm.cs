@@ -788,6 +788,8 @@ namespace MediaConcierge
                         }
                     }
 
+                    //登録成功時のみ OK で閉じる(Mono ではボタンの DialogResult がクリック処理の前にフォームを閉じ、入力エラー時も閉じてしまうため)
+                    this.DialogResult = DialogResult.OK;
                     Close();
                 }
             }

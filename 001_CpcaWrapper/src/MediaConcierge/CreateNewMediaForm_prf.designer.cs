@@ -294,7 +294,6 @@ namespace MediaConcierge
             // 
             // okButton
             // 
-            this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okButton.Font = new System.Drawing.Font("MS UI Gothic", 9F);
             this.okButton.Location = new System.Drawing.Point(1046, 607);
             this.okButton.Name = "okButton";

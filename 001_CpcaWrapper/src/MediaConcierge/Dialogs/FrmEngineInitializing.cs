@@ -223,15 +223,8 @@ namespace MediaConcierge
                         SystemLog.getInstance().writeSystemlog(SystemLog.LOG_LEVEL.LOG, "FrmEngineInitializing: link up, restart");
                         // 再起動時は設定ファイルの書き込みを行わない
                         closeState = 1;
+                        //アプリケーション再起動は、この画面を閉じた後に Form1 が行う(Mono ではモーダル表示中に主画面を閉じられないため)
                         Close();
-                        try
-                        {
-                            Application.Restart();
-                        }
-                        catch (Exception)
-                        {
-                            Application.Exit();
-                        }
                         return;
                     }
                 }

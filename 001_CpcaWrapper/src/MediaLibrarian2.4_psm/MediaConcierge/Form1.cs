@@ -563,7 +563,7 @@ namespace MediaConcierge
                 }
 
                 // 自動調整では、調整指示できない条件に合致しないため、以下の条件に従ってContextMenuを表示する。
-                autoAdjContextMenu.Show();
+                autoAdjContextMenu.Show(MousePosition);
                 autoAdjContextMenu.Top = MousePosition.Y;
                 autoAdjContextMenu.Left = MousePosition.X;
             }

@@ -49,6 +49,12 @@ namespace MediaConcierge
 				form_locked.ShowDialog();
 				form_locked.Dispose();
 			}
+			if (form_locked.closeState == 1)
+			{
+				//LinkDown復帰によるアプリケーション再起動(Mono の Application.Restart は FormClosed を発生させないので、先に閉じる)
+				this.Close();
+				Application.Restart();
+			}
 		}
 		//task 249
 		/// <summary>
@@ -90,6 +96,8 @@ namespace MediaConcierge
 
 		private void AutoAdjContextMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
+			// Mono はメニューを閉じる前に ItemClicked を呼ぶため、調整のダイアログを出す前に閉じる
+			autoAdjContextMenu.Close();
 			CommonFunctions comFunc = new CommonFunctions();
 
 			String target = e.ClickedItem.Text;
