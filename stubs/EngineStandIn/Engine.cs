@@ -418,6 +418,10 @@ namespace EngineStandIn
         public void SetTrayState(Tray i_tray, byte i_state)
         {
             i_tray.State = i_state;
+            if (2 == i_state)
+            {
+                i_tray.Linger = 0;   // 空(EMPTY)を知らせるトレイは同じイベントで残量なし
+            }
             Log("tray {0}: state {1}", i_tray.Alias, i_state);
             SendEvents(new List<CpcaAttribute> { Cpca.BuildTrayEvent(i_tray) });
         }

@@ -227,6 +227,29 @@ namespace MediaConcierge.Tests
         }
 
         [Fact]
+        public void AdjustmentOfAnAddedMediaDatabaseMediaIsWrittenToTheTypeThreeLibrary()
+        {
+            // "Long Sheet 160 (custom)" of the media database's added list, as CreateNewMediaForm's confirmation mode edits it
+            MediaCatalog type3 = new MediaListViewModel().getInstanceMediaCatalogType3();
+            Media media = type3.getMedia(201, 5);
+            short before = media.Param.GetParam(MediaParamConst.ADJ_PARAM.L_FIX1_MOTOR_SPD);
+            try
+            {
+                media.Param.SetParam(MediaParamConst.ADJ_PARAM.L_FIX1_MOTOR_SPD, (short)(before + 1));
+                Assert.Equal(Media.OPERATION_RESULT_FOR_MEDIALIB.SUCCESS, media.registerMediaToMediaLib(Media.OPERATION_FOR_MEDIALIB.UPDATE));
+                // read back from the printer as at the next start
+                type3.getMediaList().Clear();
+                type3.createMediaCatalogType3ByEngineInfo();
+                Assert.Equal(before + 1, type3.getMedia(201, 5).Param.GetParam(MediaParamConst.ADJ_PARAM.L_FIX1_MOTOR_SPD));
+            }
+            finally
+            {
+                media.Param.SetParam(MediaParamConst.ADJ_PARAM.L_FIX1_MOTOR_SPD, before);
+                media.registerMediaToMediaLib(Media.OPERATION_FOR_MEDIALIB.UPDATE);
+            }
+        }
+
+        [Fact]
         public void AutoAdjustmentIsNotOfferedForMediaTheSensingUnitCannotRead()
         {
             var cf = new CommonFunctions();

@@ -203,7 +203,7 @@ namespace MediaConcierge
         private bool CanFeedFromTray(byte trayID)
         {
             bool inserter = (trayID == 7 || trayID == 194 || trayID == 196 || trayID == 197);
-            bool deck = (trayID == 141 || trayID == 142 || (trayID >= 161 && trayID <= 166));
+            bool deck = (trayID == 141 || trayID == 142 || (trayID >= 161 && trayID <= 166) || trayID == 212);   // 212: 長尺デッキ
             // インサーターは封筒を給紙しない
             if (inserter && shape == Shape_Envelope)
             {
@@ -319,6 +319,10 @@ namespace MediaConcierge
             CommonFunctions cmn = new CommonFunctions();
             MediaListViewModel mlvm = new MediaListViewModel();
             MediaCatalog catalogType2 = mlvm.getInstanceMediaCatalogType2();
+            MediaCatalog catalogType3 = mlvm.getInstanceMediaCatalogType3();
+            // 媒体データベースの追加済みメディア(タイプ3)の更新はタイプ3ライブラリに対して行う
+            bool isType3 = operation == OPERATION_FOR_MEDIALIB.UPDATE
+                && catalogType2.getMedia(localID, originalID) == null && catalogType3.getMedia(localID, originalID) != null;
 
             // 事前チェック
             switch (operation)
@@ -335,14 +339,16 @@ namespace MediaConcierge
                     {
                         return OPERATION_RESULT_FOR_MEDIALIB.FAILED_ILEAGAL_OPERATION;
                     }
-                    if (catalogType2.getMedia(localID, originalID) == null)
+                    if (catalogType2.getMedia(localID, originalID) == null && !isType3)
                     {
                         return OPERATION_RESULT_FOR_MEDIALIB.FAILED_EXISTED;
                     }
                     break;
             }
 
-            CpcaWrapper.CpcaAtt00351_MediumLibraryType23 attribute = new CpcaWrapper.CpcaAtt00351_MediumLibraryType23();
+            CpcaWrapper.CpcaAbsAttMediumLibrary3List16 attribute = isType3
+                ? (CpcaWrapper.CpcaAbsAttMediumLibrary3List16)new CpcaWrapper.CpcaAtt00352_MediumLibraryType33()
+                : new CpcaWrapper.CpcaAtt00351_MediumLibraryType23();
             attribute.Add(ToMediumLibrary3(cmn));
 
             CpcaWrapper.CpcaSetListElement sle = new CpcaWrapper.CpcaSetListElement();
@@ -393,6 +399,12 @@ namespace MediaConcierge
             }
 
             // 登録結果をカタログに反映する（追加時はエンジンが採番した LocalID を受け取る）
+            if (isType3)
+            {
+                catalogType3.getMediaList().Clear();
+                catalogType3.createMediaCatalogType3ByEngineInfo();
+                return OPERATION_RESULT_FOR_MEDIALIB.SUCCESS;
+            }
             catalogType2.updateType2MediaCatalogByMediaLib();
             if (operation == OPERATION_FOR_MEDIALIB.ADD)
             {
