@@ -241,7 +241,7 @@ namespace MediaConcierge
                     PingReply reply = sender.Send(address, 100);
                     if (reply.Status == IPStatus.Success)
                     {
-                        Console.WriteLine("Reply from {0}:bytes={1} time={2}ms TTL={3}", reply.Address, reply.Buffer.Length, reply.RoundtripTime, reply.Options.Ttl);
+                        Console.WriteLine("Reply from {0}:bytes={1} time={2}ms TTL={3}", reply.Address, reply.Buffer.Length, reply.RoundtripTime, (reply.Options != null ? reply.Options.Ttl.ToString() : "-"));
                         break;
                     }
                     Console.WriteLine("Ping送信に失敗。({0})", reply.Status);
