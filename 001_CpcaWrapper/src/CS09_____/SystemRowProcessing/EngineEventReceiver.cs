@@ -235,6 +235,21 @@ namespace MediaConcierge
 
             SocketStateObject scketState = (SocketStateObject)ar.AsyncState;
             Socket socketHandler = scketState.workSocket;
+            int bytesRead;
+            try
+            {
+                bytesRead = socketHandler.EndReceive(ar);
+            }
+            catch (SocketException)
+            {
+                socketHandler.Close();
+                return;
+            }
+            if (bytesRead < 8)
+            {
+                socketHandler.Close();
+                return;
+            }
 
             //Check packet
             //RSPC MSGID PID 
@@ -242,6 +257,7 @@ namespace MediaConcierge
 
             if (packetIDCheck != 26985)
             {
+                socketHandler.Close();
                 return;
 
             }
@@ -251,6 +267,7 @@ namespace MediaConcierge
             CommonFunctions cmnFunc = new CommonFunctions();
             IPAddress engineAddress = cmnFunc.getEngineIpAddress("E:\\EFI\\server\\config_files\\engineAddr");
             IPEndPoint remoteEndPoint = (IPEndPoint)socketHandler.RemoteEndPoint;
+            socketHandler.Close();
             if (!remoteEndPoint.Address.Equals(engineAddress))
             {
                 return;
@@ -310,7 +327,7 @@ namespace MediaConcierge
 
             try
             {
-                if (this.AcceptSocket[0].Connected)
+                if (this.AcceptSocket[0].IsBound)
                 {
                     this.AcceptSocket[0].Close();
                 }
