@@ -15,6 +15,7 @@ namespace MediaConcierge
         public DetectErrCodeControl()
         {
             InitializeComponent();
+            InitContName();
 
             //フォント特殊対応
             CommonFunctions cmf = new CommonFunctions();
