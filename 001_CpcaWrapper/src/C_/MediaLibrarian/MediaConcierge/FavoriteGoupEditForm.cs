@@ -216,9 +216,14 @@ namespace MediaConcierge
         //編集ボタン押下時処理
         private void editGroupButton_Click(object sender, EventArgs e)
         {
+            List<string[]> selectedValues = new List<string[]>();
             foreach (var selectRow in favoriteGropuDataGridView.SelectedRows)
             {
-                this.OpenFavoriteEditForm(1, favoriteGropuDataGridView[1, ((DataGridViewRow)selectRow).Index].Value.ToString(), favoriteGropuDataGridView[2, ((DataGridViewRow)selectRow).Index].Value.ToString());
+                selectedValues.Add(new string[] { favoriteGropuDataGridView[1, ((DataGridViewRow)selectRow).Index].Value.ToString(), favoriteGropuDataGridView[2, ((DataGridViewRow)selectRow).Index].Value.ToString() });
+            }
+            foreach (string[] selectValue in selectedValues)
+            {
+                this.OpenFavoriteEditForm(1, selectValue[0], selectValue[1]);
             }
         }
 
