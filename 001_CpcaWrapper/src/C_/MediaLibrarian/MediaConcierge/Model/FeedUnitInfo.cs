@@ -21,6 +21,10 @@ namespace MediaConcierge
 
         public static FeedUnitInfo GetInstance()
         {
+            if (!isCached)
+            {
+                FeedUnitInfo.instance.CreateDeckUnitTypeOptionList();
+            }
             return FeedUnitInfo.instance;
         }
 
@@ -86,7 +90,7 @@ namespace MediaConcierge
                 //コンソール出力
                 Console.WriteLine("CPCA: GetTcpResponse Error [in " + System.Reflection.MethodInfo.GetCurrentMethod().Name + "]. (接続断など)");
                 //ログ出力
-                SystemLog.getInstance().writeSystemlog(SystemLog.LOG_LEVEL.LOG, "CPCA: GetTcpResponse Error [in " + System.Reflection.MethodInfo.GetCurrentMethod().Name + "]. (接続断など)");
+                SystemLog.getInstance().writeSystemlog(SystemLog.LOG_LEVEL.LOG, "CPCA: GetTcpResponse Error [in " + System.Reflection.MethodInfo.GetCurrentMethod().Name + "]. (接続断など) " + ex.Message);
                 //通信障害画面を表示
                 FrmEngineInitializing initializeForm = new FrmEngineInitializing(FrmEngineInitializing.NW_ERROR);
                 initializeForm.ShowDialog();
