@@ -22,7 +22,7 @@ namespace MediaConcierge
         /// <param name="DeckMedia"></param>
         /// <param name="deckID"></param>
         public FrmAdj2ndTransV(Media DeckMedia, byte deckID, Int32 openStatus)
-            : base(DeckMedia, FormAdjBase.dkID, openStatus)
+            : base(DeckMedia, deckID, openStatus)
         {
             if (openStatus == 4)
             {
@@ -224,11 +224,11 @@ namespace MediaConcierge
                 this.frontButtonDown.Enabled = false;
             }
 
-            if (faceDown == max1)
+            if (faceDown == media.Param.GetMax(MediaParamConst.ADJ_PARAM.SIDE2_TRANSFER))
             {
                 this.backButtonUp.Enabled = false;
             }
-            if (faceDown == min1)
+            if (faceDown == media.Param.GetMin(MediaParamConst.ADJ_PARAM.SIDE2_TRANSFER))
             {
                 this.backButtonDown.Enabled = false;
             }
@@ -397,7 +397,7 @@ namespace MediaConcierge
         /// </summary>
         private void upButton(Button btnU, Button btnD, TextBox txBox)
         {
-            short softMax = dkMedia.Param.GetMax(MediaParamConst.ADJ_PARAM.SIDE1_TRANSFER);
+            short softMax = dkMedia.Param.GetMax(txBox == backTextBox ? MediaParamConst.ADJ_PARAM.SIDE2_TRANSFER : MediaParamConst.ADJ_PARAM.SIDE1_TRANSFER);
 
             short val = Int16.Parse(txBox.Text);
             val++;
@@ -452,7 +452,7 @@ namespace MediaConcierge
         private void downButton(Button btnU, Button btnD, TextBox txBox)
         {
             CommonFunctions inCom = new CommonFunctions();
-            short softMin = dkMedia.Param.GetMin(MediaParamConst.ADJ_PARAM.SIDE1_TRANSFER);
+            short softMin = dkMedia.Param.GetMin(txBox == backTextBox ? MediaParamConst.ADJ_PARAM.SIDE2_TRANSFER : MediaParamConst.ADJ_PARAM.SIDE1_TRANSFER);
 
             short val = Int16.Parse(txBox.Text);
             val--;
