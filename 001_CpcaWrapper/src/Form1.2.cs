@@ -826,7 +826,7 @@ public class Setting
 			System.IO.StreamReader sr = new System.IO.StreamReader(targetFile, System.Text.Encoding.GetEncoding("utf-8"));
 			while (sr.Peek() >= 0)
 			{
-				readStringList.Add(sr.ReadLine().Split(','));
+				readStringList.Add(sr.ReadLine().Split(new char[] { ',' }, 2));
 
 				//File中に一致するkeyがあったら行データを削除
 				if (readStringList[readStringListAddedCount][0] == keyName)

@@ -253,6 +253,7 @@ namespace MediaConcierge.Tests
                     Assert.Equal("Renamed", setting.getFavoriteName(5));
                     Assert.Equal(12, setting.getFavoriteIcon(5));
                     Assert.Equal(FAVORITE_ICON.ICON12, groups.getFavoriteList()[5].IconID);
+                    EditFavorite(new FavoriteEditForm(1, "Renamed", "ICON12"), "Renamed, again", 11);
 
                     // delete "Group 4" (no media uses it, so nothing is asked)
                     Call(form, "SetFavoriteInfo");
@@ -263,6 +264,7 @@ namespace MediaConcierge.Tests
                     Assert.Equal(9, groups.GetFavoriteNum());
                     Assert.Equal("", setting.getFavoriteName(4));
                     Assert.DoesNotContain("FavoriteName4,", File.ReadAllText(FavoriteFile));
+                    Assert.Equal("Renamed, again", setting.getFavoriteName(5));       // the other lines are written back whole
                     Assert.True(Field<Button>(form, "addNewGroupButton").Enabled);
                     form.Close();
                 }
