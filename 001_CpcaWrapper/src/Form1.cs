@@ -53,11 +53,11 @@ namespace MediaConcierge
                             {
                                 Control[] assignedButtonCs = this.Controls.Find("assignedButton" + inputTray.TrayID, true);
 
-                                Task.Run(() =>
+                                this.BeginInvoke((Action)(() =>
                                 {
                                     //改札エラー画像表示設定時間空ける
                                     setMulti_InserterEmptyIconToBottun(inputTray, (Button)assignedButtonCs[0]);
-                                });
+                                }));
                             }
                             else
                             {
@@ -84,11 +84,11 @@ namespace MediaConcierge
                             {
                                 Control[] assignedButtonCs = this.Controls.Find("assignedButton" + inputTray.TrayID, true);
 
-                                Task.Run(() =>
+                                this.BeginInvoke((Action)(() =>
                                 {
                                     //改札エラー画像表示設定時間空ける
                                     setMulti_InserterEmptyIconToBottun(inputTray, (Button)assignedButtonCs[0]);
-                                });
+                                }));
                             }
                             else
                             {
