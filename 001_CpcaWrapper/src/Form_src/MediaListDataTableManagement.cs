@@ -157,7 +157,7 @@ namespace MediaConcierge
                         return true;
                     }
                 }
-                else if (row.Field<string>(dataTable.Columns[icount].ColumnName).ToUpper().Contains(splitString.ToUpper()))
+                else if (dataTable.Columns[icount].ColumnName != "サイズ" && row.Field<string>(dataTable.Columns[icount].ColumnName).ToUpper().Contains(splitString.ToUpper()))
                 {
                     return true;
                 }
