@@ -640,7 +640,8 @@ namespace MediaConcierge
                         //最終行までNG
                         if (dataGridView1_selectedRowID + skipRow == dataGridView1.RowCount)
                         {
-                            dataGridView1.CurrentCell = dataGridView1[dgv.CurrentCell.ColumnIndex, dataGridView1_selectedRowID - 1];
+                            dataGridView1.CurrentCell = dataGridView1[dgv.CurrentCell.ColumnIndex, dataGridView1_selectedRowID];
+                            e.Handled = true;
                             return;
                         }
                     }
@@ -1787,6 +1788,10 @@ namespace MediaConcierge
             else
             {
                 this.filterComboBox.SelectedItem = filterbefore;
+                if (this.filterComboBox.SelectedIndex < 0)
+                {
+                    this.filterComboBox.SelectedIndex = 0;
+                }
             }
         }
 
