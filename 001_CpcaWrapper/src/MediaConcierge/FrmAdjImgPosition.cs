@@ -109,7 +109,7 @@ namespace MediaConcierge
         /// <param name="DeckMedia">対象の用紙</param>
         /// <param name="deckID">デッキID</param>
         /// <param name="openStatus">画面を開いた経路</param>
-        public FrmAdjImgPosition(Media DeckMedia, byte deckID, int openStatus) : base(DeckMedia,dkID, openStatus)
+        public FrmAdjImgPosition(Media DeckMedia, byte deckID, int openStatus) : base(DeckMedia,deckID, openStatus)
         {
             if (5 == openStatus) // くDefaultのパラメーターで開くの場合
             {
