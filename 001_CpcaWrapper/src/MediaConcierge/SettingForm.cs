@@ -241,6 +241,12 @@ namespace MediaConcierge
                 //アプリケーション再起動は、この画面を閉じた後に Form1 が行う(Mono ではモーダル表示中に主画面を閉じられないため)
             }
 
+            if (!tabControl1.TabPages.Contains(this.tabShortCut))
+            {
+                this.Close();
+                return;
+            }
+
             ushort copiesTextBoxValue = ushort.Parse(this.copiesTextBox.Text);
             settingInfo.updateSettingFile("AutoImgPositionCopies", this.copiesTextBox.Text, "Setting.csv");
 
@@ -590,7 +596,7 @@ namespace MediaConcierge
             ushort inputValue;
             if (this.copiesTextBox.Text != "")
             {
-                inputValue = ushort.Parse(this.copiesTextBox.Text);
+                ushort.TryParse(this.copiesTextBox.Text, out inputValue);
                 if (inputValue <= 1)
                 {
                     inputValue = 1;
