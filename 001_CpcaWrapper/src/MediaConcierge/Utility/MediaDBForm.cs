@@ -444,6 +444,15 @@ namespace MediaConcierge
                 dataGridViewRowId = this.dataGridViewType1_selectedRowID;
             }
 
+            if (dataGridView.CurrentRow != null)
+            {
+                dataGridViewRowId = dataGridView.CurrentRow.Index;
+            }
+            if (dataGridViewRowId >= dataGridView.RowCount)
+            {
+                return;
+            }
+
             selectedMediaLocalID = Convert.ToUInt16(dataGridView.Rows[dataGridViewRowId].Cells[0].Value);
             selectedMediaOriginalID = Convert.ToUInt16(dataGridView.Rows[dataGridViewRowId].Cells[1].Value);
 
