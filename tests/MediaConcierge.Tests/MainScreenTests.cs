@@ -300,6 +300,46 @@ namespace MediaConcierge.Tests
             }
         }
 
+        // 7b ----------------------------------------------------------------------------------------------------------
+        // an event that repeats the tray's state is a media change only when the printer holds another medium there
+        [Fact]
+        public void RepeatedTrayStateIsAMediaChangeOnlyForAnotherMedium()
+        {
+            m_printer.Refresh();
+            EngineStandIn.Tray tray = m_printer.Tray(161);
+            EngineStandIn.Medium medium = tray.Assigned;
+            byte linger = tray.Linger;
+            InputTray programTray = ProgramTray(161);
+            TrayState.IState state = programTray.CurrentState;
+            int lingerEvents = 0;
+            InputTrayListViewModel.UpdateInputTrayLingerEventHandler onLinger = (sender, e) => Interlocked.Increment(ref lingerEvents);
+            new InputTrayListViewModel().setUpdateLingerEventHandler(onLinger);
+            using (new EventReceiver(m_printer.Address))
+            {
+                try
+                {
+                    // only the paper level changes: the tray still waits for its paper to be confirmed
+                    programTray.CurrentState = TrayState.PreSetPaperState2.GetInstance();
+                    m_printer.Engine.SetLinger(tray, 50);
+                    Assert.True(WaitFor(() => lingerEvents > 0));
+                    Assert.Same(TrayState.PreSetPaperState2.GetInstance(), programTray.CurrentState);
+
+                    // another of the user's media (original ID 0 as well) is set at the printer
+                    tray.Assigned = m_printer.Engine.State.FindMedium(102, 0).Clone();
+                    m_printer.Engine.SetLinger(tray, 25);
+                    Assert.True(WaitFor(() => TrayState.AssignedState.GetInstance() == programTray.CurrentState));
+                }
+                finally
+                {
+                    new InputTrayListViewModel().deleteUpdateLingerEventHandler(onLinger);
+                    tray.Assigned = medium;
+                    tray.Linger = linger;
+                    m_printer.Refresh();
+                    programTray.CurrentState = state;
+                }
+            }
+        }
+
         // 8 -----------------------------------------------------------------------------------------------------------
         [Fact]
         public void EmptyInserterShowsTheWarningIconForTheSetTime()

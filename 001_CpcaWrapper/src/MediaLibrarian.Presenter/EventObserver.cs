@@ -15,6 +15,7 @@ namespace MediaConcierge
 {
     public class EventObserver : IEventObserver
     {
+        private static readonly Dictionary<byte, int> standbyGeneration = new Dictionary<byte, int>();
 
         public void EventReceived(IPEndPoint i_source, byte[] i_data)
         {
@@ -96,9 +97,24 @@ namespace MediaConcierge
                                     wkInputTray.CurrentState = wkInputTray.NextState;
 
                                     //タイムアウト発生用タスクを生成
+                                    int generation;
+                                    lock (standbyGeneration)
+                                    {
+                                        standbyGeneration.TryGetValue(trayID, out generation);
+                                        generation++;
+                                        standbyGeneration[trayID] = generation;
+                                    }
+                                    TrayState.IState standbyState = wkInputTray.CurrentState;
                                     Task.Run(() =>
                                     {
                                         Thread.Sleep(30000);
+                                        lock (standbyGeneration)
+                                        {
+                                            if (standbyGeneration[trayID] != generation || wkInputTray.LastState != 10 || wkInputTray.CurrentState != standbyState)
+                                            {
+                                                return;
+                                            }
+                                        }
                                         //ログ挿入
                                         log = String.Format("{0}{1}{2}", "StateLog:", list.getInputTray(trayID).Name, "occurred timeout!");
                                         sl.writeSystemlog(SystemLog.LOG_LEVEL.LOG, log);
@@ -186,6 +202,12 @@ namespace MediaConcierge
 
             // 前回と同じでOriginalがZeroなら変化ないとする
             if (list.getInputTray(trayID).AssignedMedia.OriginalID == 0 && result == null)
+            {
+                return false;
+            }
+
+            // 前回と同じメディアなら変化ないとする
+            if (result != null && result.LocalID == list.getInputTray(trayID).AssignedMedia.LocalID && result.OriginalID == list.getInputTray(trayID).AssignedMedia.OriginalID)
             {
                 return false;
             }
