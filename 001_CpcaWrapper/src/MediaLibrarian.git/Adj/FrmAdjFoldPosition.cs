@@ -331,8 +331,8 @@ namespace MediaConcierge
         /// <param name="btnD">縮小ボタン</param>
         /// <param name="txBox">テキストボックス</param>
         private void FoldUpButton( System.Windows.Forms.Button btnU, Button btnD, TextBox txBox ) {
-            double max = this.dkMedia.Param.GetMax( MediaParamConst.ADJ_PARAM.FOLD ) / (double)100;
-            double min = this.dkMedia.Param.GetMin( MediaParamConst.ADJ_PARAM.FOLD ) / (double)100;
+            double max = this.dkMedia.Param.GetMax( txBox == saddleTextBox ? MediaParamConst.ADJ_PARAM.SADDLE : MediaParamConst.ADJ_PARAM.FOLD ) / (double)100;
+            double min = this.dkMedia.Param.GetMin( txBox == saddleTextBox ? MediaParamConst.ADJ_PARAM.SADDLE : MediaParamConst.ADJ_PARAM.FOLD ) / (double)100;
             double value;
 
             //------------------------------------------
@@ -389,8 +389,8 @@ namespace MediaConcierge
         /// <param name="btnD">縮小ボタン</param>
         /// <param name="txBox">テキストボックス</param>
         private void FoldDownButton( System.Windows.Forms.Button btnU, System.Windows.Forms.Button btnD, TextBox txBox ) {
-            double max = this.dkMedia.Param.GetMax( MediaParamConst.ADJ_PARAM.FOLD ) / (double)100;
-            double min = this.dkMedia.Param.GetMin( MediaParamConst.ADJ_PARAM.FOLD ) / (double)100;
+            double max = this.dkMedia.Param.GetMax( txBox == saddleTextBox ? MediaParamConst.ADJ_PARAM.SADDLE : MediaParamConst.ADJ_PARAM.FOLD ) / (double)100;
+            double min = this.dkMedia.Param.GetMin( txBox == saddleTextBox ? MediaParamConst.ADJ_PARAM.SADDLE : MediaParamConst.ADJ_PARAM.FOLD ) / (double)100;
             double value;
 
             //------------------------------------------
