@@ -365,7 +365,7 @@ namespace MediaConcierge
             ushort copies;
 
             if (copiesTextBox.Text != "") {
-                copies = ushort.Parse(copiesTextBox.Text);
+                ushort.TryParse(copiesTextBox.Text, out copies);
 
                 if (copies <= 1) { // 最小コピー以下
                     copies = 1;
