@@ -60,7 +60,7 @@ namespace TUIFWrapper
 
             string status_msg;
 
-            if (head_id == 2010 || head_id == 1978)
+            if (head_id == 2010)
             {
                 YS_JOBTRG* jobTrg = (YS_JOBTRG*)body;
                 UInt16 trg = jobTrg->JobTrg;
