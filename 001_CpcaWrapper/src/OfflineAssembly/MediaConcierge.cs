@@ -100,7 +100,7 @@ private void SetTrayButton(){
             #endregion
 
             #region JDLayout optional
-            if (systemConfigPattern.Contains("iPC270"))
+            else if (systemConfigPattern.Contains("iPC270"))
             {
                 int PosXdeck1 = vm.PosXdeck1; // 平台 X
                 int PosYdeck1 = vm.PosYdeck1; // 平台 Y
