@@ -90,6 +90,7 @@ namespace MediaConcierge
                     {
                         //Assined the comboBoxData
                         cassetteSelectComboBox.Items.Add(inputTray.GetLocalizedDrawerName());
+                        iconImageList.Images.Add(inputTray.GetDrawerImageIcon());
                         if (cassetteSelectComboBox.SelectedIndex == -1)
                         {
                             cassetteSelectComboBox.SelectedItem= inputTray.GetLocalizedDrawerName();
