@@ -233,7 +233,7 @@ namespace MediaConcierge
 
             CommonFunctions cmn = new CommonFunctions();           // 共通処理用
 
-            ushort status = 1;	// CPCA リターンコード(デフォルトはエラー時1)
+            ushort status = 0x001D;	// CPCA リターンコード(デフォルトは未完了0x1D)
             int i = 0;
             do
             {
@@ -331,7 +331,7 @@ namespace MediaConcierge
 
             CommonFunctions cmn = new CommonFunctions();           // 共通処理用
 
-            ushort status = 1;	// CPCA リターンコード(デフォルトはエラー時1)
+            ushort status = 0x001D;	// CPCA リターンコード(デフォルトは未完了0x1D)
             int i = 0;
             do
             {
@@ -489,7 +489,7 @@ namespace MediaConcierge
 
             CommonFunctions cmn = new CommonFunctions();           // 共通処理用
 
-            ushort status = 1;	// CPCA リターンコード(デフォルトはエラー時1)
+            ushort status = 0x001D;	// CPCA リターンコード(デフォルトは未完了0x1D)
             int i = 0;
             do
             {
@@ -592,7 +592,7 @@ namespace MediaConcierge
             CommonFunctions cmn = new CommonFunctions();           // 共通処理用
 
             
-            ushort status = 1;	// CPCA リターンコード(デフォルトはエラー時1)
+            ushort status = 0x001D;	// CPCA リターンコード(デフォルトは未完了0x1D)
             int i = 0;
             do
             {
