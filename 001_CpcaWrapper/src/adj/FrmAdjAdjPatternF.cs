@@ -69,8 +69,8 @@ namespace MediaConcierge
 			adjParam = param;
 			unitinfo = UNIT_TBL[adjParam];
 
-			minValue = dkMedia.Param.GetMin(adjParam) / unitinfo.SCALE;	// 最小値
-			maxValue = dkMedia.Param.GetMax(adjParam) / unitinfo.SCALE;	// 最大値
+			minValue = (double)dkMedia.Param.GetMin(adjParam) / unitinfo.SCALE;	// 最小値
+			maxValue = (double)dkMedia.Param.GetMax(adjParam) / unitinfo.SCALE;	// 最大値
 
 			InitializeComponent();
 
@@ -284,11 +284,11 @@ namespace MediaConcierge
 		{
 			if (dkMedia.Param.GetMin(adjParam) >= 0)
 			{
-				rangeLabel.Text = "(" + (((int)dkMedia.Param.GetMin(adjParam)) / unitinfo.SCALE).ToString(unitinfo.FORMAT) + "-" + (((int)dkMedia.Param.GetMax(adjParam)) / unitinfo.SCALE).ToString(unitinfo.FORMAT) + ")";
+				rangeLabel.Text = "(" + (((double)dkMedia.Param.GetMin(adjParam)) / unitinfo.SCALE).ToString(unitinfo.FORMAT) + "-" + (((double)dkMedia.Param.GetMax(adjParam)) / unitinfo.SCALE).ToString(unitinfo.FORMAT) + ")";
 			}
 			else
 			{
-				rangeLabel.Text = "(" + (((int)dkMedia.Param.GetMin(adjParam)) / unitinfo.SCALE).ToString(unitinfo.FORMAT) + "-+" + (((int)dkMedia.Param.GetMax(adjParam)) / unitinfo.SCALE).ToString(unitinfo.FORMAT) + ")";
+				rangeLabel.Text = "(" + (((double)dkMedia.Param.GetMin(adjParam)) / unitinfo.SCALE).ToString(unitinfo.FORMAT) + "-+" + (((double)dkMedia.Param.GetMax(adjParam)) / unitinfo.SCALE).ToString(unitinfo.FORMAT) + ")";
 			}
 		}
 
