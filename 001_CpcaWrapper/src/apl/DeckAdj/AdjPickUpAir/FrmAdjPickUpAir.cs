@@ -136,12 +136,12 @@ namespace MediaConcierge
                 this.pickUpAirButtonDown.Enabled = false;
             }
 
-            if (present_separate == max)
+            if (present_separate == media.Param.GetMax(MediaParamConst.ADJ_PARAM.PICKUP_AIR_SEPARATE))
             {
                 this.separateButtonUp.Enabled = false;
             }
 
-            if (present_separate == min)
+            if (present_separate == media.Param.GetMin(MediaParamConst.ADJ_PARAM.PICKUP_AIR_SEPARATE))
             {
                 this.separateButtonDown.Enabled = false;
             }
@@ -223,8 +223,8 @@ namespace MediaConcierge
         {
             CommonFunctions cmnFunc = new CommonFunctions();
             short number;
-            short max = this.dkMedia.Param.GetMax(MediaParamConst.ADJ_PARAM.PICKUP_AIR);
-            short min = this.dkMedia.Param.GetMin(MediaParamConst.ADJ_PARAM.PICKUP_AIR);
+            short max = this.dkMedia.Param.GetMax(MediaParamConst.ADJ_PARAM.PICKUP_AIR_SEPARATE);
+            short min = this.dkMedia.Param.GetMin(MediaParamConst.ADJ_PARAM.PICKUP_AIR_SEPARATE);
 
             if (short.TryParse(txBox.Text, out number))
             {
@@ -283,7 +283,7 @@ namespace MediaConcierge
         private void upButton(Button btnU, Button btnD, TextBox txBox)
         {
             short number;
-            short max = this.dkMedia.Param.GetMax(MediaParamConst.ADJ_PARAM.PICKUP_AIR);
+            short max = this.dkMedia.Param.GetMax(txBox == this.separateTextBox ? MediaParamConst.ADJ_PARAM.PICKUP_AIR_SEPARATE : MediaParamConst.ADJ_PARAM.PICKUP_AIR);
             number = Int16.Parse(txBox.Text);
             number++;
 
@@ -331,7 +331,7 @@ namespace MediaConcierge
         private void downButton(Button btnU, Button btnD, TextBox txBox)
         {
             short number;
-            short min = this.dkMedia.Param.GetMin(MediaParamConst.ADJ_PARAM.PICKUP_AIR);
+            short min = this.dkMedia.Param.GetMin(txBox == this.separateTextBox ? MediaParamConst.ADJ_PARAM.PICKUP_AIR_SEPARATE : MediaParamConst.ADJ_PARAM.PICKUP_AIR);
             number = Int16.Parse(txBox.Text);
             number--;
 
