@@ -51,7 +51,7 @@ namespace Selnevel.PelneNex.Protocol.Cpca.Data
       //The year appears as "9999..." when
       //the year = 0 and Month and Day > 0.
       if (0 == year && 0<month && 0<day)
-        Value = ((Value & 0xFFFFF) + (uint)((9999 + year) << 20));
+        Value = (Value & 0xFFFFF);
 
       //The year appears as "19.." or "20.." when
       //0 < year < 100 when the date 01/12/0099,
