@@ -114,7 +114,7 @@ namespace Selnevel.PelneNex.Protocol.Cpca.Data {
         /// 符号化されたバイナリ列のバイナリ数を返します。
         /// </summary>
         public override int ByteLength {
-            get { return this.Names.Aggregate( 0, (t, n) => t += this.Members[n].ByteLength); }
+            get { return this.Names.Where(n => this.Members[n] != null).Aggregate( 0, (t, n) => t += this.Members[n].ByteLength); }
         }
 
         /// <summary>
