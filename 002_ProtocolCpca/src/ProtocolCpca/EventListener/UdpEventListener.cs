@@ -324,6 +324,7 @@ namespace Selnevel.PelneNex.Protocol.Cpca.EventListener
     {
       if (disposing)
       {
+        Stop();
         if (null != m_socket)
         {
           m_socket.Close();
