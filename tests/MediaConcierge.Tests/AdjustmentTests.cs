@@ -7,7 +7,7 @@ using Xunit;
 namespace MediaConcierge.Tests
 {
     /// <summary>
-    /// Adjustment jobs (issue 10) against the engine stand-in: manual adjustments written to the media at the printer,
+    /// Adjustment jobs against the engine stand-in: manual adjustments written to the media at the printer,
     /// chart / test-pattern prints and automatic adjustments over TUIF, the sensing-unit error.
     /// They use tray 162 (POD Deck 1-2) and its medium 102/0 "My Coated SRA3", which no other test uses, and put back
     /// every value they change.

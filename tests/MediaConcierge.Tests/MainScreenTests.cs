@@ -120,9 +120,6 @@ namespace MediaConcierge.Tests
             }
         }
 
-        // 2: clicking a tray opens Form2 (inputTrayButton_MouseClick -> form2.Show()); Form2's own load, issue [7/9], still
-        //    ends the process under the test host, so it is checked on screen only (see the note of issue 7).
-
         // 2 -----------------------------------------------------------------------------------------------------------
         [Fact]
         public void ClickingATrayOpensItsMediaDialog()

@@ -8,7 +8,7 @@ using Xunit;
 namespace MediaConcierge.Tests
 {
     /// <summary>
-    /// Media jobs (issue 8) through the program's forms and view models against the stand-in printer.
+    /// Media jobs through the program's forms and view models against the stand-in printer.
     /// The media these tests create are named "Jobs ..." and removed again; Form2/assignment use tray 163 (POD Deck 1-3),
     /// whose assignment is restored.
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace MediaConcierge.Tests
 {
     /// <summary>
-    /// Settings, administrator and favorite jobs (issue 9) through the program's forms against the stand-in printer
+    /// Settings, administrator and favorite jobs through the program's forms against the stand-in printer
     /// (administrator 1234 / "5678"). Setting.csv, &lt;serial&gt;/FavoriteGroup.csv, the favorite group list and the
     /// static authentication state are restored after each test; the favorite bit is set on "My Plain A4" and restored.
     /// </summary>

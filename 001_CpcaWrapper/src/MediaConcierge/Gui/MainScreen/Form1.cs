@@ -56,7 +56,6 @@ namespace MediaConcierge
 				Application.Restart();
 			}
 		}
-		//task 249
 		/// <summary>
 		/// Shows the multi-access warning for 30 seconds, then clears it.
 		/// </summary>

@@ -328,14 +328,14 @@ namespace MediaConcierge
         {
             //2014.08.14 Linux対応 このファイル上で出力する文字はgettextで保存されたものを使う
             //メディアの種類に依存するので、session information ID(入力業務)は使わない
-            //BUG#1786_Issue#2312対応：Save済みのメディアの編集時に、MediaLibrarian内では固定でInch設定している為、 BEGIN
+            //Save済みのメディアの編集時に、MediaLibrarian内では固定でInch設定している為、 BEGIN
             CommonFunctions cf = new CommonFunctions();
             if (this.paperHeightUnitLabel.Text.Contains(cf.GetMessageFromMessage_ID("MCT_COM_MM_TX")))
             {
                 return true;
             }
             return false;
-            //BUG#1786_Issue#2312対応：Save済みのメディアの編集時に、MediaLibrarian内では固定でInch設定している為、 END
+            //Save済みのメディアの編集時に、MediaLibrarian内では固定でInch設定している為、 END
 
         }
 
