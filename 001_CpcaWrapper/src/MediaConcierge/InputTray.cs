@@ -503,11 +503,11 @@ namespace MediaConcierge
 
 	            if ( CpcaPackets[0].StatusCode == (ushort)CpcaWrapper.CpcaID.StatusCode.OK)
 	            {
-	                foreach (Selnevel.PelneNex.Protocol.Cpca.Packet.CpcaPacket foo in CpcaPackets)
+	                foreach (Selnevel.PelneNex.Protocol.Cpca.Packet.CpcaPacket packet in CpcaPackets)
 	                {
 	                    // CpcaAtt02151_InputTrayState は属性メソッドClone()をもつため []参照によるコピーは不要
 		                CpcaWrapper.CpcaAtt02151_InputTrayState attr = (CpcaWrapper.CpcaAtt02151_InputTrayState)
-                                                                   ((CpcaWrapper.CpcaGetListElement)foo).Attribute;
+                                                                   ((CpcaWrapper.CpcaGetListElement)packet).Attribute;
 	
 	                    // 入力トレイ数
 	                    for ( int cnt = 0; cnt < attr.Count; cnt++ )

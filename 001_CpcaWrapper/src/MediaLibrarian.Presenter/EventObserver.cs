@@ -169,8 +169,8 @@ namespace MediaConcierge
                                 viewmodel.SendEventForUpdateViewInfo(inputTrayState);
 
                                 //ログ挿入
-                                string bub = String.Format("{0}{1}{2}", "StateLog:", list.getInputTray(trayID).Name, "is state changed");
-                                sl.writeSystemlog(SystemLog.LOG_LEVEL.LOG, bub);
+                                string stateLog = String.Format("{0}{1}{2}", "StateLog:", list.getInputTray(trayID).Name, "is state changed");
+                                sl.writeSystemlog(SystemLog.LOG_LEVEL.LOG, stateLog);
                                 wkInputTray.NextState = wkInputTray.CurrentState.DoAction(TransEvent.E_MEDIA_CHANGED);
                                 wkInputTray.CurrentState = wkInputTray.NextState;
                                 showMessageBox(wkInputTray.CurrentState, wkInputTray.Name, wkInputTray.GetLocalizedDrawerName());
