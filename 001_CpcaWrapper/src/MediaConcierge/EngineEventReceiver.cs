@@ -235,15 +235,13 @@ namespace MediaConcierge
 
             SocketStateObject scketState = (SocketStateObject)ar.AsyncState;
             Socket socketHandler = scketState.workSocket;
-            int bytesRead;
+            int bytesRead = 0;
             try
             {
                 bytesRead = socketHandler.EndReceive(ar);
             }
             catch (SocketException)
             {
-                socketHandler.Close();
-                return;
             }
             if (bytesRead < 8)
             {
