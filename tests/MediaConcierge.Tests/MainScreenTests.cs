@@ -385,11 +385,12 @@ namespace MediaConcierge.Tests
         public void LinkDownPollingIgnoresTheLoopbackInterface()
         {
             // Form1's poller looks for the NIC holding the server address; 127.0.0.1 is on loopback, which it skips,
-            // so against a local printer the link-down screen is never shown (it is, for a printer on another NIC)
+            // so against a local printer the link-down screen is never shown (it is, for a printer on another NIC).
+            // Started on the thread pool as Form1's constructor starts it, so its awaits need no message pump.
             using (Form1 form = CreateForm1())
             using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(2)))
             {
-                var poll = (System.Threading.Tasks.Task<bool>)Call(form, "CheckLinkDownPolling", cts.Token);
+                var poll = System.Threading.Tasks.Task.Run(() => (System.Threading.Tasks.Task<bool>)Call(form, "NetworkChange_NetworkAvailabilityChanged", cts.Token));
                 Assert.True(WaitFor(() => poll.IsCompleted, 10));
                 Assert.False(poll.Result);
                 Assert.Null(Field<FrmEngineInitializing>(form, "form_locked"));
